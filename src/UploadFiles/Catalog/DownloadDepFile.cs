@@ -1,0 +1,69 @@
+using System;
+using Uploader.DepWS;
+using Uploader.BLL.Models;
+using Uploader.BLL.Services;
+
+namespace Uploader.BLL.UploadFiles.Catalog
+{
+    /// <summary>
+    /// Downloads the department export to t_sdept.txt in the target folder.
+    /// </summary>
+    public class DownloadDepFile : Uploader
+    {
+
+        private Uploader.DepWS.BaseParams prm;
+
+        public DownloadDepFile(LkParam prm, string _folderName, int _interval) : 
+            base(prm, _folderName, _interval)
+        {
+            actionType = TransferType.DownLoad;
+        }
+
+        public override UploadResult TransferFile(string filePath)
+        {
+            try
+            {
+                try
+                {
+                    DepWS.Dep_Service repSrc = new DepWS.Dep_Service();
+
+                    // Timeout is in milliseconds, so the service call may take up to 20 seconds.
+                    repSrc.Timeout = 20000;
+
+                    prm = new DepWS.BaseParams() { Company = LkPrm.Company, 
+                        Lk = LkPrm.LkC, SwSQL = LkPrm.SwSQL, UserCounter = LkPrm.UserC, Prt_Company = LkPrm.Prt_Company };
+
+                    DepWS.CreateFileResult res = repSrc.GetDep_File(prm);
+
+                    if (!res.IsSucces)
+                        return (new UploadResult() { IsErrorOccurred = true, Message = res.ErrorMessage, ErrorsFolderName = filePath });
+
+                    // After this line filePath names the file, so later error results report the
+                    // file path instead of the folder.
+                    filePath = filePath + "\\t_sdept.txt";
+
+
+                    System.Net.WebClient client = new System.Net.WebClient();
+
+                    // Overwrites any t_sdept.txt already in the folder.
+                    client.DownloadFile(res.FilePathToDownload, filePath);
+
+
+                    return (new UploadResult() { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath });
+                }
+                catch (Exception ex)
+                {
+                    string LineBreak = "<br>";
+                    throw new CustomException(" Err in Uploader.DownloadDepFile" + LineBreak + " Company:"
+                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                }
+            }
+            catch (CustomException)
+            {
+                // The CustomException text is dropped here, and the caller gets only "Upload
+                // Error".
+                return (new UploadResult() { IsErrorOccurred = true, Message = "Upload Error" , ErrorsFolderName = filePath });
+            }
+        }
+    }
+}

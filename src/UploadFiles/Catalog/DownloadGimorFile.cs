@@ -1,0 +1,69 @@
+using System;
+using Uploader.GimorWS;
+using Uploader.BLL.Models;
+using Uploader.BLL.Services;
+
+namespace Uploader.BLL.UploadFiles.Catalog
+{
+    /// <summary>
+    /// Downloads the Gimor export to f_Gimor.txt in the target folder.
+    /// </summary>
+    public class DownloadGimorFile : Uploader
+    {
+
+        private Uploader.GimorWS.BaseParams prm;
+
+        public DownloadGimorFile(LkParam prm, string _folderName, int _interval) :
+            base(prm, _folderName, _interval)
+        {
+            actionType = TransferType.DownLoad;
+        }
+
+        public override UploadResult TransferFile(string filePath)
+        {
+            try
+            {
+                try
+                {
+                    Gimor_Service repSrc = new Gimor_Service();
+
+                    // Timeout is in milliseconds, so the service call may take up to 20 seconds.
+                    repSrc.Timeout = 20000;
+
+                    prm = new GimorWS.BaseParams() { Company = LkPrm.Company,
+                        Lk = LkPrm.LkC, SwSQL = LkPrm.SwSQL, UserCounter = LkPrm.UserC, Prt_Company = LkPrm.Prt_Company };
+
+                    GimorWS.CreateFileResult res = repSrc.GetPrt_Gimor_File(prm);
+
+                    if (!res.IsSucces)
+                        return (new UploadResult() { IsErrorOccurred = true, Message = res.ErrorMessage, ErrorsFolderName = filePath });
+
+                    // After this line filePath names the file, so later error results report the
+                    // file path instead of the folder.
+                    filePath = filePath + "\\f_Gimor.txt";
+
+
+                    System.Net.WebClient client = new System.Net.WebClient();
+
+                    // Overwrites any f_Gimor.txt already in the folder.
+                    client.DownloadFile(res.FilePathToDownload, filePath);
+
+
+                    return (new UploadResult() { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath });
+                }
+                catch (Exception ex)
+                {
+                    string LineBreak = "<br>";
+                    throw new CustomException(" Err in Uploader.DownloadGimorFile" + LineBreak + " Company:"
+                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                }
+            }
+            catch (CustomException)
+            {
+                // The CustomException text is dropped here, and the caller gets only "Upload
+                // Error".
+                return (new UploadResult() { IsErrorOccurred = true, Message = "Upload Error" , ErrorsFolderName = filePath });
+            }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+
+using Uploader.BLL.Models;
+using Uploader.BLL.Services;
+
+namespace Uploader.BLL.UploadFiles.CatalogSegment
+{
+    /// <summary>
+    /// Downloads sales invoice exports in batches, writing a header file and a line file per batch
+    /// until the service reports no more export data.
+    /// </summary>
+    class DownloadSalesInvoiceFile : Uploader
+    {
+
+        private Uploader.SalesInvoiceWS.BaseParams prm;
+
+
+        UploadResult UploadResult;
+
+        public Uploader.SalesInvoiceWS.CreateFileResult res;
+        public Uploader.SalesInvoiceWS.Sales_Invoice_Service srv;
+
+        public int NumFile;
+
+        public DownloadSalesInvoiceFile(LkParam prm, string _folderName, int _interval) :
+            base(prm, _folderName, _interval)
+        {
+            actionType = TransferType.DownLoad;
+        }
+
+        public override UploadResult TransferFile(string filePath)
+        {
+            try
+            {
+                try
+                {
+                    srv = new Uploader.SalesInvoiceWS.Sales_Invoice_Service();
+                    // Timeout is in milliseconds, so each web service call may take up to 100
+                    // seconds.
+                    srv.Timeout = 100000;
+
+
+                    prm = new Uploader.SalesInvoiceWS.BaseParams() { Company = LkPrm.Company,
+                        Lk = LkPrm.LkC, SwSQL = LkPrm.SwSQL, UserCounter = LkPrm.UserC, Prt_Company = LkPrm.Prt_Company };
+
+                    // The batch number goes into both file names, so files from one run differ
+                    // even though they share the same minute stamp.
+                    NumFile = 1;
+
+                    UploadResult = SalesInvoiceFile(filePath);
+
+                    // Each call sets res, and the loop stops only once ExportListData comes back
+                    // null or empty. A batch that fails returns without writing anything, and res
+                    // then decides whether another call follows.
+                    while (res.ExportListData != null && res.ExportListData!="")
+                    {
+                        NumFile++;
+                        UploadResult = SalesInvoiceFile(filePath);
+                    }
+
+                    // Only the result of the last batch is returned, so a failure in an earlier
+                    // batch is hidden if a later batch succeeds.
+                    return UploadResult;
+                }
+                catch (Exception ex)
+                {
+                    string LineBreak = "<br>";
+                    throw new CustomException(" Err in Uploader.DownloadSalesInvoiceFile" + LineBreak + " Company:"
+                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                }
+            }
+            catch (CustomException)
+            {
+                // The wrapped CustomException is dropped here, so the caller sees only the generic
+                // message.
+                return (new UploadResult() { IsErrorOccurred = true, Message = "Upload Error", ErrorsFolderName = filePath });
+            }
+        }
+
+        public UploadResult SalesInvoiceFile(string filePath)
+        {
+
+               
+            // Sets the shared res field that the loop condition in TransferFile reads.
+            res = srv.GetSalesInvoice_File(prm);
+
+            if (!res.IsSucces)
+                return (new UploadResult() { IsErrorOccurred = true, Message = res.ErrorMessage, ErrorsFolderName = filePath });
+            try
+            {
+
+
+                // The service returns the header URL and the line URL in one string separated by
+                // '^', with headers first.
+                string[] fileNamePath = res.FilePathToDownload.Split('^');
+
+                // Minute-resolution stamp, e.g. 5 March 2024 14:07 gives "050320241407".
+                string str_DataTime = System.DateTime.Now.ToString("ddMMyyyyHHmm");
+
+                System.Net.WebClient client = new System.Net.WebClient();
+
+                // With fewer than two parts nothing is downloaded and the batch still reports OK.
+                if (fileNamePath.Length > 1)
+                {
+                    client.DownloadFile(fileNamePath[0], filePath + "\\sg_invoice_headers" + str_DataTime + "_" + NumFile + ".txt");
+                    client.DownloadFile(fileNamePath[1], filePath + "\\sg_invoice_lines" + str_DataTime + "_" + NumFile + ".txt");
+
+                    // Runs only after both downloads succeed, so a failed download never reaches
+                    // this call.
+                    bool ds = srv.SetExpInvoice(prm, res.ExportListData);
+
+
+
+                }
+            }
+            catch (Exception ex)
+            {
+                return (new UploadResult() { IsErrorOccurred = true, Message = ex.Message, ErrorsFolderName = filePath });
+            }
+
+
+            return (new UploadResult() { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath });
+
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using Uploader.BLL.Models;
+
+namespace Uploader.BLL.UploadFiles
+{
+    /// <summary>
+    /// This class asks the server to build the member file and then downloads it from the address
+    /// the server returns.
+    /// </summary>
+    internal class DowmloadLkMoadonFile : Uploader
+    {
+        LkMoadonWS.BaseParams prm;
+
+        public DowmloadLkMoadonFile(LkParam prm, string _folderName, int _interval)
+            : base(prm, _folderName, _interval)
+        {
+            actionType = TransferType.DownLoad;
+        }
+
+        public override UploadResult TransferFile(string filePath)
+        {
+            try
+            {
+            try
+            {
+                LkMoadonWS.LkMoadon_Service ws = new LkMoadonWS.LkMoadon_Service();
+                ws.Timeout = 200000;
+                // prm is a field, so the catch below can put its company and Lk into the error
+                // text.
+                prm = new LkMoadonWS.BaseParams()
+                {
+                    Company = LkPrm.Company,
+                    Lk = LkPrm.LkC,
+                    SwSQL = LkPrm.SwSQL,
+                    UserCounter = LkPrm.UserC,
+                    Prt_Company = LkPrm.Prt_Company
+                };
+
+                LkMoadonWS.CreateFileResult r = ws.GetLkMoadon_File(prm);
+
+                if (!r.IsSucces)
+                    return new UploadResult()
+                    {
+                        IsErrorOccurred = true,
+                        Message = r.ErrorMessage,
+                        ErrorsFolderName = filePath,
+                    };
+
+                // The folder passed in must already exist. This class does not create it, and the
+                // download always overwrites the fixed name LkMoadon.txt.
+                filePath = filePath + "\\LkMoadon.txt";
+                System.Net.WebClient wclient = new System.Net.WebClient();
+                wclient.DownloadFile(r.FilePathToDownload, filePath);
+
+                UploadResult uploadRes = new UploadResult()
+                {
+                    IsErrorOccurred = false,
+                    Message = "OK",
+                    ErrorsFolderName = filePath,
+                };
+                return uploadRes;
+            }
+            catch (Exception ex)
+            {
+                string Note = "<br>";
+                throw new CustomException(" Err in Uploader.DowmloadLkMoadonFile" + Note + " Company:" + prm.Company + Note +
+                     " Lk:" + prm.Lk + Note, ex);
+            }
+            }
+            catch (CustomException ex)
+            {
+                // On a failure ErrorsFolderName may hold the full file path rather than the
+                // folder, because filePath may already have had the file name appended.
+                return new UploadResult()
+                {
+                    IsErrorOccurred = true,
+                    Message = "Upload Error " + ex.Message,
+                    ErrorsFolderName = filePath,
+
+                };
+            }
+        }
+    }
+}
