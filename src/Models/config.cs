@@ -6,14 +6,6 @@ namespace Uploader.BLL.Models
     using System.IO;
     using WIN_Uploader;
     using Uploader.CopyCatalogWS;
-    using Uploader.Uploader_CustomerWS;
-    using Uploader.Uploader_SupplierWS;
-    using Uploader.Uploader_OrderWS;
-    using Uploader.Uploader_PurchaseOrderWS;
-    using Uploader.Uploader_Po_LinesWS;
-    using Uploader.Uploader_ItemWS;
-    using Uploader.Uploader_DocumentsWS;
-    using Uploader.Uploader_Documents_LinesWS;
 
     /// <summary>
     /// Settings root serialized whole by XmlSerializer; every public read-write property and the

@@ -1,7 +1,6 @@
 using System;
 using Uploader.StockBalances_ServiceWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadBalanceFile : Uploader
     {
 
-        private Uploader.StockBalances_ServiceWS.BaseParams prm;
+        private global::Uploader.StockBalances_ServiceWS.BaseParams prm;
 
         public DownloadBalanceFile(LkParam prm, string _folderName, int _interval) : 
             base(prm, _folderName, _interval)

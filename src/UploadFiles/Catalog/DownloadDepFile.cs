@@ -1,7 +1,6 @@
 using System;
 using Uploader.DepWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadDepFile : Uploader
     {
 
-        private Uploader.DepWS.BaseParams prm;
+        private global::Uploader.DepWS.BaseParams prm;
 
         public DownloadDepFile(LkParam prm, string _folderName, int _interval) : 
             base(prm, _folderName, _interval)

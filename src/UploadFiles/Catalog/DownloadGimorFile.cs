@@ -1,7 +1,6 @@
 using System;
 using Uploader.GimorWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadGimorFile : Uploader
     {
 
-        private Uploader.GimorWS.BaseParams prm;
+        private global::Uploader.GimorWS.BaseParams prm;
 
         public DownloadGimorFile(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)

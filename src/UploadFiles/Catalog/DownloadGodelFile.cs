@@ -1,7 +1,6 @@
 using System;
 using Uploader.GodelWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadGodelFile : Uploader
     {
 
-        private Uploader.GodelWS.BaseParams prm;
+        private global::Uploader.GodelWS.BaseParams prm;
 
         public DownloadGodelFile(LkParam prm, string _folderName, int _interval) : 
             base(prm, _folderName, _interval)

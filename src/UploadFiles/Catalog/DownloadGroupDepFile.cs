@@ -1,7 +1,6 @@
 using System;
 using Uploader.GroupDepWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadGroupDepFile : Uploader
     {
 
-        private Uploader.GroupDepWS.BaseParams prm;
+        private global::Uploader.GroupDepWS.BaseParams prm;
 
         public DownloadGroupDepFile(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)
@@ -30,10 +29,10 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     // Timeout is in milliseconds, so the service call may take up to 20 seconds.
                     repSrc.Timeout = 20000;
 
-                    prm = new Uploader.GroupDepWS.BaseParams() { Company = LkPrm.Company,
+                    prm = new global::Uploader.GroupDepWS.BaseParams() { Company = LkPrm.Company,
                         Lk = LkPrm.LkC, SwSQL = LkPrm.SwSQL, UserCounter = LkPrm.UserC, Prt_Company = LkPrm.Prt_Company };
 
-                    Uploader.GroupDepWS.CreateFileResult res = repSrc.GetGroupDepItems_File(prm);
+                    global::Uploader.GroupDepWS.CreateFileResult res = repSrc.GetGroupDepItems_File(prm);
 
                     if (!res.IsSucces)
                         return (new UploadResult() { IsErrorOccurred = true, Message = res.ErrorMessage, ErrorsFolderName = filePath });

@@ -1,7 +1,6 @@
 using System;
 using Uploader.GroupItemsWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadGroupItemsFile : Uploader
     {
 
-        private Uploader.GroupItemsWS.BaseParams prm;
+        private global::Uploader.GroupItemsWS.BaseParams prm;
 
         public DownloadGroupItemsFile(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)

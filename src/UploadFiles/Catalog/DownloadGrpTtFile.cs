@@ -1,7 +1,6 @@
 using System;
 using Uploader.Prt_GroupTtWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadGrpTtFile : Uploader
     {
 
-        private Uploader.Prt_GroupTtWS.BaseParams prm;
+        private global::Uploader.Prt_GroupTtWS.BaseParams prm;
 
         public DownloadGrpTtFile(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)

@@ -1,7 +1,6 @@
 using System;
 using Uploader.ModelItemsWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -12,7 +11,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadModelItemsFile : Uploader
     {
 
-        private Uploader.ModelItemsWS.BaseParams prm;
+        private global::Uploader.ModelItemsWS.BaseParams prm;
 
         public DownloadModelItemsFile(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)
@@ -31,7 +30,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     // Timeout is in milliseconds, so the service call may take up to 20 seconds.
                     repSrc.Timeout = 20000;
 
-                    prm = new Uploader.ModelItemsWS.BaseParams()
+                    prm = new global::Uploader.ModelItemsWS.BaseParams()
                     {
                         Company = LkPrm.Company,
                         Lk = LkPrm.LkC,
@@ -40,7 +39,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
                         Prt_Company = LkPrm.Prt_Company
                     };
 
-                    Uploader.ModelItemsWS.CreateFileResult res = repSrc.GetModelItems_File(prm);
+                    global::Uploader.ModelItemsWS.CreateFileResult res = repSrc.GetModelItems_File(prm);
 
                     if (!res.IsSucces)
                         return (new UploadResult() { IsErrorOccurred = true, Message = res.ErrorMessage, ErrorsFolderName = filePath });

@@ -1,7 +1,6 @@
 using System;
 using Uploader.PrtNosafWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadNosafFile : Uploader
     {
 
-        private Uploader.PrtNosafWS.BaseParams prm;
+        private global::Uploader.PrtNosafWS.BaseParams prm;
 
         public DownloadNosafFile(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)

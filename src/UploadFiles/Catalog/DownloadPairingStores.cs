@@ -1,7 +1,6 @@
 using System;
 using Uploader.PairingStoresWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     class DownloadPairingStores : Uploader
     {
 
-        private Uploader.PairingStoresWS.BaseParams prm;
+        private global::Uploader.PairingStoresWS.BaseParams prm;
 
         public DownloadPairingStores(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)
@@ -32,7 +31,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     repSrc.Timeout = 100000;
 
 
-                    prm = new Uploader.PairingStoresWS.BaseParams() { Company = LkPrm.Company, Lk = LkPrm.LkC, SwSQL = LkPrm.SwSQL, UserCounter = LkPrm.UserC, Prt_Company = LkPrm.Prt_Company };
+                    prm = new global::Uploader.PairingStoresWS.BaseParams() { Company = LkPrm.Company, Lk = LkPrm.LkC, SwSQL = LkPrm.SwSQL, UserCounter = LkPrm.UserC, Prt_Company = LkPrm.Prt_Company };
 
                     CreateFileResult res = repSrc.PairingStores_File(prm);
 

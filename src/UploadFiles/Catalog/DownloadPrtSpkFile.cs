@@ -1,7 +1,6 @@
 using System;
 using Uploader.Prt_SpkWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -16,7 +15,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
         /// </summary>
         private int NumDaysLastUpdate;
 
-        private Uploader.Prt_SpkWS.BaseParams prm;
+        private global::Uploader.Prt_SpkWS.BaseParams prm;
 
         public DownloadPrtSpkFile(LkParam prm, string _folderName, int _interval, int _NumDaysLastUpdate) :
             base(prm, _folderName, _interval)

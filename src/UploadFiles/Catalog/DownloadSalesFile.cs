@@ -1,7 +1,6 @@
 using System;
 using Uploader.Sales_ServiceWS;
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.Catalog
 {
@@ -11,7 +10,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
     public class DownloadSalesFile : Uploader
     {
 
-        private Uploader.Sales_ServiceWS.BaseParams prm;
+        private global::Uploader.Sales_ServiceWS.BaseParams prm;
 
         public DownloadSalesFile(LkParam prm, string _folderName, int _interval) :
             base(prm, _folderName, _interval)

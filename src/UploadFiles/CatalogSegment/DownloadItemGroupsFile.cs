@@ -1,6 +1,5 @@
 using System;
 using Uploader.BLL.Models;
-using SapUploader;
 
 namespace Uploader.BLL.UploadFiles.CatalogSegment
 {

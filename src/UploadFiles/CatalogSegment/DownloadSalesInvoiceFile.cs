@@ -1,7 +1,6 @@
 using System;
 
 using Uploader.BLL.Models;
-using Uploader.BLL.Services;
 
 namespace Uploader.BLL.UploadFiles.CatalogSegment
 {
@@ -12,13 +11,13 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
     class DownloadSalesInvoiceFile : Uploader
     {
 
-        private Uploader.SalesInvoiceWS.BaseParams prm;
+        private global::Uploader.SalesInvoiceWS.BaseParams prm;
 
 
         UploadResult UploadResult;
 
-        public Uploader.SalesInvoiceWS.CreateFileResult res;
-        public Uploader.SalesInvoiceWS.Sales_Invoice_Service srv;
+        public global::Uploader.SalesInvoiceWS.CreateFileResult res;
+        public global::Uploader.SalesInvoiceWS.Sales_Invoice_Service srv;
 
         public int NumFile;
 
@@ -34,13 +33,13 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
             {
                 try
                 {
-                    srv = new Uploader.SalesInvoiceWS.Sales_Invoice_Service();
+                    srv = new global::Uploader.SalesInvoiceWS.Sales_Invoice_Service();
                     // Timeout is in milliseconds, so each web service call may take up to 100
                     // seconds.
                     srv.Timeout = 100000;
 
 
-                    prm = new Uploader.SalesInvoiceWS.BaseParams() { Company = LkPrm.Company,
+                    prm = new global::Uploader.SalesInvoiceWS.BaseParams() { Company = LkPrm.Company,
                         Lk = LkPrm.LkC, SwSQL = LkPrm.SwSQL, UserCounter = LkPrm.UserC, Prt_Company = LkPrm.Prt_Company };
 
                     // The batch number goes into both file names, so files from one run differ
