@@ -85,9 +85,7 @@ namespace Uploader.BLL.UploadFiles
                         DownloadFileNm = "DPrtfile" + prm.Lk.ToString().PadLeft(4, '0') + Date + Numbering.ToString().PadLeft(2, '0');
                         configPrm.ItemsFileNumbering = (Convert.ToInt64(Numbering) + 1).ToString();
                         config.SaveToXML(configPrm, LkPrm);
-                        // "DPrtfile" is added a second time here, so the local name starts with
-                        // "DPrtfileDPrtfile". The server is asked for the name with it only once.
-                        filePath = filePath + "\\DPrtfile" + DownloadFileNm + ".CSV";
+                        filePath = filePath + "\\" + DownloadFileNm + ".CSV";
 
                         prm.FilePath = DownloadFileNm + ".CSV";
                         break;

@@ -127,6 +127,12 @@ namespace Uploader.BLL.UploadFiles
                                     switch (a[0].ToString())
                                     {
                                         case "H":
+                                            // The lines gathered so far belong to the previous
+                                            // header, so they are written before its fields are
+                                            // overwritten; a document that failed is dropped.
+                                            if ((lstItems.Count > 0) && (!swError))
+                                                writeDoc(lstItems, swPrice, chkExistDoc);
+                                            lstItems = new List<ClsItems>();
                                             SupplierID = a[1].ToString();
                                             if (!int.TryParse(a[2].ToString(), out StoreKod))
                                             {
@@ -180,16 +186,6 @@ namespace Uploader.BLL.UploadFiles
                                             break;
                                     }
 
-                                    // Reached on an H line, this writes the lines gathered before
-                                    // it, but under the header fields just read, as they have
-                                    // already been overwritten.
-                                    if ((swHeader) && (lstItems.Count > 0) && (!swError))
-                                    {
-                                        writeDoc(lstItems, swPrice, chkExistDoc);
-                                        // A document that failed keeps its lines, which then join
-                                        // the next header's lines.
-                                        lstItems = new List<ClsItems>();
-                                    }
                                 }
                                 catch (Exception ex)
                                 {

@@ -118,8 +118,9 @@ namespace Uploader.BLL.UploadFiles
                             if (!res.IsSucces)
                             {
                                 errorsDocs.Append("נפילה בקליטת מסמך ספירת מלאי:" + "\n" + res.ErrorMessage + "\n\n");
-                                // This return skips the log write, and the log writer is not
-                                // closed on this path.
+                                swLog.WriteLine("\n\nנפילות בקובץ" + filePath);
+                                swLog.WriteLine(errorsDocs);
+                                swLog.Close();
                                 return new UploadResult { IsErrorOccurred = true, Message = res.ErrorMessage };
 
                             }

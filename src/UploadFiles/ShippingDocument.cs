@@ -75,9 +75,8 @@ namespace Uploader.BLL.UploadFiles
                         a = line1.Split(',');
                         try
                         {
-                            // A line needs at least 21 fields, but column 22 is read too, so a 21-
-                            // or 22-field line fails in the catch below.
-                            if (a.Length < 21)
+                            // A line needs at least 23 fields, as column 22 is read.
+                            if (a.Length < 23)
                             {
                                 errorsDocs.Append("שורה לא תקינה:" + "\n" + line1 + "\n\n");
                                 continue;
