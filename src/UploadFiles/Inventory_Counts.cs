@@ -126,10 +126,10 @@ namespace Uploader.BLL.UploadFiles
                             }
 
                         }
-                        if (!string.IsNullOrEmpty(errorsDocs.ToString())) swLog.WriteLine("\n\nנפילות בקובץ" + filePath);
-                        swLog.WriteLine(errorsDocs);
-                        swLog.Close();
                     }
+                    if (!string.IsNullOrEmpty(errorsDocs.ToString())) swLog.WriteLine("\n\nנפילות בקובץ" + filePath);
+                    swLog.WriteLine(errorsDocs);
+                    swLog.Close();
                 }
                 catch (Exception ex)
                 {
