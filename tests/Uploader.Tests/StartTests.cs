@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Xunit;
 
@@ -25,6 +26,7 @@ namespace Uploader.Tests
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(app, file));
             string cfg = File.ReadAllText(Path.Combine(StandIn.Root, "stubs", "WebServices", "sample", "Uploader.exe.config"));
             File.WriteAllText(Path.Combine(app, "Uploader.exe.config"), cfg.Replace("127.0.0.1:8085", "127.0.0.1:" + ws.Port).Replace(">8025<", ">" + services.SmtpPort + "<"));
+            StandIn.Copy(Path.Combine(StandIn.Root, "stubs", "WebServices", "sample", "in"), Path.Combine(run, "in"));
             foreach (string folder in new[] { "Customers", "Suppliers", "Orders", "PurchaseOrders", "InternalOrders", "Items", "ItemTrees", "Documents", "Misc", "Catalog", "Segment" })
                 Directory.CreateDirectory(Path.Combine(run, "out", folder));
         }
@@ -52,20 +54,27 @@ namespace Uploader.Tests
             Process p = Start("5001", output);
             try
             {
-                StandIn.WaitFor(() => Text(output).Contains("CopyCatalog"), 60);
+                StandIn.WaitFor(() => Text(output).Split(new[] { "SignDocuments" }, StringSplitOptions.None).Length > 3, 90);
             }
             finally
             {
                 p.Kill();
             }
             string text = Text(output);
-            Assert.DoesNotContain("Error", text);
             Assert.Contains("DownloadSalesInvoiceFile out/Segment: OK", text);
             Assert.Contains("DownLoadOrderFiles out/Orders: OK", text);
-            Assert.Equal(38, text.Split(new[] { ": OK" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(45, text.Split(new[] { ": OK" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("SignDocuments in/SignedShippingDocs/blank.pdf: Error file not contain barcode.", text);
             Assert.True(File.Exists(Path.Combine(run, "out", "Catalog", "t_stores.txt")));
             Assert.True(File.Exists(Path.Combine(run, "out", "PresenceHours", "PresenceHours.txt")));
             Assert.Equal(5, Directory.GetFiles(Path.Combine(run, "out", "Documents")).Length);
+            string[] moved = Directory.GetFiles(Path.Combine(run, "in"), "*", SearchOption.AllDirectories)
+                .Where(f => !f.Contains("ErrorMessage")).Select(f => f.Substring(run.Length + 4)).OrderBy(f => f).ToArray();
+            Assert.Equal(new[] { "DegemPicture/Backup/1002.jpg", "GoodsReceipt/Backup/receipt.txt", "Inventory_Counts/Backup/0012403151230_count.txt",
+                "ItemsPicture/Backup/1001.png", "OriginalDocuments/Backup/scan.jpg", "ShippingDocuments/Backup/shipping.txt",
+                "SignedShippingDocs/Backup/scan.pdf", "SignedShippingDocs/Without_barcode/blank.pdf" }, moved);
+            Assert.True(File.Exists(Path.Combine(ws.DataDir, "uploads", "UploadFile_OriginalDocument", "1", "670_2024_1000001.pdf")));
+            Assert.Contains("\t1\t15/03/2024\t2\t5002\t", File.ReadAllText(Path.Combine(ws.DataDir, "DeliveryDocuments.txt")));
         }
 
         [Fact]
