@@ -121,8 +121,6 @@ namespace Uploader.BLL.UploadFiles
                                         errorsDocs.Append("סוג שורה שגויה:" + "\n" + line1 + "\n\n");
                                         continue;
                                     }
-                                    // Cleared for every line so only an H line can trigger the
-                                    // write below.
                                     swHeader = false;
                                     switch (a[0].ToString())
                                     {

@@ -45,9 +45,9 @@ namespace Uploader.Tests
             try { process.Kill(); } catch { }
         }
 
-        public static Process Start(string file, string args, StringBuilder output)
+        public static Process Start(string file, string args, StringBuilder output, string workingDirectory = "")
         {
-            Process p = new Process { StartInfo = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true } };
+            Process p = new Process { StartInfo = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = workingDirectory } };
             p.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
             p.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
             p.Start();

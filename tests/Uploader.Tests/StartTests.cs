@@ -33,13 +33,7 @@ namespace Uploader.Tests
 
         private Process Start(string logIn, StringBuilder output)
         {
-            Process p = new Process { StartInfo = new ProcessStartInfo("mono", "app/Uploader.exe 100 0 1 " + logIn + " 1") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = run } };
-            p.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
-            p.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
-            p.Start();
-            p.BeginOutputReadLine();
-            p.BeginErrorReadLine();
-            return p;
+            return StandIn.Start("mono", "app/Uploader.exe 100 0 1 " + logIn + " 1", output, run);
         }
 
         private static string Text(StringBuilder output)

@@ -126,6 +126,11 @@ namespace Uploader.Tests
             Assert.False(new Inventory_Counts(Login(), "", 1).TransferFile(file).IsErrorOccurred);
             Assert.Contains("1\t1\t03/15/2024 12:30\t1001:5;1002:2.5", services.WS.Store("InventoryCounts.txt"));
             Assert.Contains("שורה שגויה:\nbad line", Log(file));
+
+            string unknownStore = NewFile("0092403151230_count.txt", "1001,5\n");
+            UploadResult refused = new Inventory_Counts(Login(), "", 1).TransferFile(unknownStore);
+            Assert.Equal("Unknown store 9", refused.Message);
+            Assert.Contains("Unknown store 9", Log(unknownStore));
         }
 
         [Fact]
