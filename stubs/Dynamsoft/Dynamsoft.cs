@@ -39,16 +39,11 @@ namespace Dynamsoft.DotNet.TWAIN
     using System.IO;
     using Dynamsoft.DotNet.TWAIN.Barcode;
 
-    public class DynamicDotNetTwain : IDisposable
+    public class DynamicDotNetTwain
     {
         private readonly List<Bitmap> images = new List<Bitmap>();
 
         public string ErrorString { get; private set; } = "";
-
-        public short HowManyImagesInBuffer
-        {
-            get { return (short)images.Count; }
-        }
 
         /// <summary>
         /// Adds the image in fileName to the buffer; a PDF adds its first page.
@@ -114,11 +109,6 @@ namespace Dynamsoft.DotNet.TWAIN
             foreach (Bitmap b in images)
                 b.Dispose();
             images.Clear();
-        }
-
-        public void Dispose()
-        {
-            RemoveAllImages();
         }
 
         // The bitmap is copied so that the file is not kept open.
