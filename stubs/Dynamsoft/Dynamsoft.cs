@@ -13,11 +13,10 @@ namespace Dynamsoft.Barcode
         ITF,
         EAN_13,
         EAN_8,
-        UPC_A,
         UPC_E,
         QR_CODE,
-        PDF417,
-        DATAMATRIX
+        PDF_417,
+        DATA_MATRIX
     }
 }
 
@@ -91,6 +90,13 @@ namespace Dynamsoft.DotNet.TWAIN
         {
             ZXing.BarcodeReader reader = new ZXing.BarcodeReader { AutoRotate = true };
             reader.Options.TryHarder = true;
+            // Without UPC-A, an EAN-13 that starts with 0 stays EAN-13.
+            reader.Options.PossibleFormats = new List<ZXing.BarcodeFormat>
+            {
+                ZXing.BarcodeFormat.EAN_13, ZXing.BarcodeFormat.EAN_8, ZXing.BarcodeFormat.UPC_E, ZXing.BarcodeFormat.CODE_39, ZXing.BarcodeFormat.CODE_93,
+                ZXing.BarcodeFormat.CODE_128, ZXing.BarcodeFormat.CODABAR, ZXing.BarcodeFormat.ITF, ZXing.BarcodeFormat.QR_CODE,
+                ZXing.BarcodeFormat.PDF_417, ZXing.BarcodeFormat.DATA_MATRIX
+            };
             ZXing.Result[] found = reader.DecodeMultiple(images[sImageIndex]) ?? new ZXing.Result[0];
             List<Result> results = new List<Result>();
             foreach (ZXing.Result r in found)

@@ -137,16 +137,16 @@ namespace Uploader.Tests
         public void ScannedDocumentsAreStoredForTheirDocumentOrByTheirBarcode()
         {
             string dir = StandIn.NewDir("scans");
-            var ean = Tuple.Create(ZXing.BarcodeFormat.EAN_13, "123456720241");
+            var ean = Tuple.Create(ZXing.BarcodeFormat.EAN_13, "012345620241");
             SignDocuments sign = new SignDocuments(Login(), dir, 1);
             string plain = Pictures.Scan(Path.Combine(dir, "plain.pdf"));
             Assert.Equal("OK", sign.UploadFile(plain, 7654321, 2023, 670).Message);
             Assert.Equal(File.ReadAllBytes(plain), File.ReadAllBytes(Uploaded("UploadFile_OriginalDocument", "670_2023_7654321.pdf")));
 
             Assert.Equal("OK", sign.UploadFile(Pictures.Scan(Path.Combine(dir, "scan.jpg"), ean), 270).Message);
-            Assert.True(File.Exists(Uploaded("UploadFile_OriginalDocument", "270_2024_1234567.jpg")));
+            Assert.True(File.Exists(Uploaded("UploadFile_OriginalDocument", "270_2024_123456.jpg")));
             Assert.Equal("OK", sign.UploadFile(Pictures.Scan(Path.Combine(dir, "scan.pdf"), ean), 670).Message);
-            Assert.True(File.Exists(Uploaded("UploadFile_OriginalDocument", "670_2024_1234567.pdf")));
+            Assert.True(File.Exists(Uploaded("UploadFile_OriginalDocument", "670_2024_123456.pdf")));
 
             UploadResult none = sign.UploadFile(plain, 270);
             Assert.Equal(new[] { "file not contain barcode.", "Without_barcode" }, new[] { none.Message, none.ErrorsFolderName });
