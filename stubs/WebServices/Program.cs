@@ -94,18 +94,13 @@ namespace WebServices
                     sb.Clear();
                     Send(ctx, 500, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(
                         "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><soap:Fault><faultcode>soap:Server</faultcode><faultstring>"
-                        + SecurityElement(ex.Message) + "</faultstring></soap:Fault></soap:Body></soap:Envelope>"));
+                        + System.Security.SecurityElement.Escape(ex.Message) + "</faultstring></soap:Fault></soap:Body></soap:Envelope>"));
                     return;
                 }
                 w.WriteEndElement();
                 w.WriteEndElement();
             }
             Send(ctx, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(sb.ToString()));
-        }
-
-        static string SecurityElement(string s)
-        {
-            return System.Security.SecurityElement.Escape(s);
         }
 
         static void Send(HttpListenerContext ctx, int status, string type, byte[] body)

@@ -26,7 +26,7 @@ namespace Uploader.Tests
             Copy(Path.Combine(Root, "stubs", "WebServices", "sample", "data"), DataDir);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe");
             process = Start("mono", "\"" + exe + "\" " + Port + " \"" + DataDir + "\"", new StringBuilder());
-            WaitFor(() => { try { new TcpClient("127.0.0.1", Port).Close(); return true; } catch { return false; } });
+            WaitForListener(Port);
         }
 
         public string Url(string service)
@@ -61,6 +61,11 @@ namespace Uploader.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end)
                 Thread.Sleep(100);
+        }
+
+        public static void WaitForListener(int port)
+        {
+            WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch { return false; } });
         }
 
         public static int FreePort()
@@ -110,7 +115,7 @@ namespace Uploader.Tests
         public Services()
         {
             smtp = StandIn.Start("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + SmtpPort + " -c aiosmtpd.handlers.Debugging", mail);
-            StandIn.WaitFor(() => { try { new TcpClient("127.0.0.1", SmtpPort).Close(); return true; } catch { return false; } });
+            StandIn.WaitForListener(SmtpPort);
             Settings.Default["MailServer"] = "127.0.0.1";
             Settings.Default["MailPort"] = SmtpPort;
             PointAt(WS.Port);
