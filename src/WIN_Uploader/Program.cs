@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Threading;
 using Uploader.BLL.Models;
 using Uploader.BLL.Repository;
@@ -14,7 +15,8 @@ namespace WIN_Uploader
     /// <summary>
     /// The start: Uploader.exe LkC SwSQL UserC LogInC CalriRio_C. For every company of the login it
     /// builds the jobs that the stored config sets, then runs each job whenever its interval
-    /// (minutes) has passed since its last run.
+    /// (minutes) has passed since its last run, through a new instance built by the same call, so
+    /// that it reads the counters that the jobs before it saved in the stored config.
     /// </summary>
     static class Program
     {
@@ -25,6 +27,7 @@ namespace WIN_Uploader
                 Console.WriteLine("Usage: Uploader.exe LkC SwSQL UserC LogInC CalriRio_C");
                 return 2;
             }
+            Console.OutputEncoding = new UTF8Encoding(false);
             LkParam login = new LkParam { LkC = int.Parse(args[0]), SwSQL = int.Parse(args[1]), UserC = int.Parse(args[2]), LogInC = long.Parse(args[3]), CalriRio_C = long.Parse(args[4]) };
             IEnumerable<Uploader.BLL.Models.Company> companies = new Uploader.BLL.Repository.Company().GetCompany(login.LkC, login.SwSQL);
             if (companies == null)
@@ -32,7 +35,7 @@ namespace WIN_Uploader
                 Console.WriteLine("The companies of the login could not be read.");
                 return 1;
             }
-            var jobs = new List<KeyValuePair<Job, Func<string, UploadResult>>>();
+            var jobs = new List<KeyValuePair<Job, Func<Func<string, UploadResult>>>>();
             foreach (Uploader.BLL.Models.Company c in companies)
             {
                 LkParam prm = new LkParam { Company = c.C, Prt_Company = c.Prt_Company, LkC = login.LkC, SwSQL = login.SwSQL, UserC = login.UserC, LogInC = login.LogInC, CalriRio_C = login.CalriRio_C };
@@ -50,20 +53,19 @@ namespace WIN_Uploader
                     if (DateTime.Now < job.Key.LastRunDate.AddMinutes(job.Key.Interval))
                         continue;
                     job.Key.LastRunDate = DateTime.Now;
-                    Run(job.Key, job.Value);
+                    Run(job.Key, job.Value());
                 }
                 Thread.Sleep(30000);
             }
         }
 
-        static void AddJobs(List<KeyValuePair<Job, Func<string, UploadResult>>> jobs, LkParam prm, config cfg)
+        static void AddJobs(List<KeyValuePair<Job, Func<Func<string, UploadResult>>>> jobs, LkParam prm, config cfg)
         {
             Action<string, Func<string, Job>> add = (folder, make) =>
             {
                 if (string.IsNullOrEmpty(folder))
                     return;
-                Job job = make(folder);
-                jobs.Add(new KeyValuePair<Job, Func<string, UploadResult>>(job, job.TransferFile));
+                jobs.Add(new KeyValuePair<Job, Func<Func<string, UploadResult>>>(make(folder), () => make(folder).TransferFile));
             };
             int days = cfg.clsRange_Data_Classes.clsItemsFileRange.NumDaysLastUpdate;
             int nmLength = cfg.clsRange_Data_Classes.clsItemsFileRange.PrtNmLength;
@@ -123,8 +125,8 @@ namespace WIN_Uploader
             }
             if (cfg.clsCopyCatalogPrm != null && cfg.clsCopyCatalogPrm.FromCompany != 0)
             {
-                Job copy = new CopyCatalog(prm, "", cfg.CopyCatalogInterval);
-                jobs.Add(new KeyValuePair<Job, Func<string, UploadResult>>(copy, copy.TransferFile));
+                Func<Job> copy = () => new CopyCatalog(prm, "", cfg.CopyCatalogInterval);
+                jobs.Add(new KeyValuePair<Job, Func<Func<string, UploadResult>>>(copy(), () => copy().TransferFile));
             }
 
             add(cfg.ItemsPictureFolderName, f => new ItemsPicture(prm, f, cfg.ItemsPictureInterval, cfg.UploadItemsPicturesBy, cfg.UploadItemsPicturesPrefix, cfg.UploadItemsPicturesPostfix, cfg.UploadItemsPicturesSize, cfg.UploadItemsPicturesSwResize));
@@ -136,8 +138,8 @@ namespace WIN_Uploader
             {
                 if (string.IsNullOrEmpty(signed.Item1))
                     continue;
-                SignDocuments sign = new SignDocuments(prm, signed.Item1, signed.Item2);
-                jobs.Add(new KeyValuePair<Job, Func<string, UploadResult>>(sign, file => sign.UploadFile(file, signed.Item3)));
+                Func<SignDocuments> sign = () => new SignDocuments(prm, signed.Item1, signed.Item2);
+                jobs.Add(new KeyValuePair<Job, Func<Func<string, UploadResult>>>(sign(), () => { SignDocuments run = sign(); return file => run.UploadFile(file, signed.Item3); }));
             }
         }
 

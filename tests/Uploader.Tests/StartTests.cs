@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -81,6 +82,39 @@ namespace Uploader.Tests
             Assert.Equal(1, p.ExitCode);
             Assert.Contains("The login is not active.", Text(output));
             Assert.Empty(Directory.GetFiles(Path.Combine(run, "out"), "*", SearchOption.AllDirectories));
+        }
+
+        /// <summary>
+        /// Starts the program on the run folder, stops it once the five document downloads, the
+        /// last of the numbered ones, are done, and returns the numbered files with their text.
+        /// </summary>
+        private Dictionary<string, string> StartUntilTheDocumentsAreDown()
+        {
+            StringBuilder output = new StringBuilder();
+            Process p = Start("5001", output);
+            try
+            {
+                StandIn.WaitFor(() => Text(output).Split(new[] { "DownloadDocumentsFile" }, StringSplitOptions.None).Length > 5, 90);
+            }
+            finally
+            {
+                p.Kill();
+                p.WaitForExit();
+            }
+            return new[] { "Orders", "PurchaseOrders", "InternalOrders", "Items", "Documents" }
+                .SelectMany(folder => Directory.GetFiles(Path.Combine(run, "out", folder))).ToDictionary(file => file, File.ReadAllText);
+        }
+
+        [Fact]
+        public void ASecondStartContinuesEveryFileCounter()
+        {
+            Dictionary<string, string> first = StartUntilTheDocumentsAreDown();
+            Dictionary<string, string> second = StartUntilTheDocumentsAreDown();
+            Assert.Equal(9, first.Count);
+            Assert.DoesNotContain("", first.Values);
+            Assert.Equal(18, second.Count);
+            foreach (var file in first)
+                Assert.Equal(file.Value, second[file.Key]);
         }
 
         public void Dispose()
