@@ -42,20 +42,30 @@ namespace Uploader.Tests
             lock (output) return output.ToString();
         }
 
-        [Fact]
-        public void AnActiveLoginRunsTheJobsOfTheStoredConfig()
+        /// <summary>
+        /// Starts the program with the active login and stops it once its output names the job
+        /// the given number of times; returns the output.
+        /// </summary>
+        private string StartUntil(string job, int times)
         {
             StringBuilder output = new StringBuilder();
             Process p = Start("5001", output);
             try
             {
-                StandIn.WaitFor(() => Text(output).Split(new[] { "SignDocuments" }, StringSplitOptions.None).Length > 3, 90);
+                StandIn.WaitFor(() => Text(output).Split(new[] { job }, StringSplitOptions.None).Length > times, 90);
             }
             finally
             {
                 p.Kill();
+                p.WaitForExit();
             }
-            string text = Text(output);
+            return Text(output);
+        }
+
+        [Fact]
+        public void AnActiveLoginRunsTheJobsOfTheStoredConfig()
+        {
+            string text = StartUntil("SignDocuments", 3);
             Assert.Contains("DownloadSalesInvoiceFile out/Segment: OK", text);
             Assert.Contains("DownLoadOrderFiles out/Orders: OK", text);
             Assert.Equal(45, text.Split(new[] { ": OK" }, StringSplitOptions.None).Length - 1);
@@ -85,22 +95,12 @@ namespace Uploader.Tests
         }
 
         /// <summary>
-        /// Starts the program on the run folder, stops it once the five document downloads, the
-        /// last of the numbered ones, are done, and returns the numbered files with their text.
+        /// Starts the program, stops it once the five document downloads, the last of the numbered
+        /// ones, are done, and returns the numbered files with their text.
         /// </summary>
         private Dictionary<string, string> StartUntilTheDocumentsAreDown()
         {
-            StringBuilder output = new StringBuilder();
-            Process p = Start("5001", output);
-            try
-            {
-                StandIn.WaitFor(() => Text(output).Split(new[] { "DownloadDocumentsFile" }, StringSplitOptions.None).Length > 5, 90);
-            }
-            finally
-            {
-                p.Kill();
-                p.WaitForExit();
-            }
+            StartUntil("DownloadDocumentsFile", 5);
             return new[] { "Orders", "PurchaseOrders", "InternalOrders", "Items", "Documents" }
                 .SelectMany(folder => Directory.GetFiles(Path.Combine(run, "out", folder))).ToDictionary(file => file, File.ReadAllText);
         }
