@@ -214,28 +214,32 @@ namespace Uploader.BLL.Models
 
             Dt = new DataTable();
             Dr = Dt.NewRow();
-            OpenConn();
-            Adpt = new SqlDataAdapter(StrSql, Conn);
-
-            int I = 0;
-            foreach (string Nm in argNm)
+            try
             {
-                // Null, or the text "null" in any case, is sent as DBNull. Every other value goes
-                // as a string, for example 5 as "5", and SQL Server converts it to the column
-                // type.
-                if ((arg[I] == null) || (arg[I].ToString().ToLower() == "null"))
-                    Adpt.SelectCommand.Parameters.AddWithValue("@" + Nm, DBNull.Value);
-                else
-                    Adpt.SelectCommand.Parameters.AddWithValue("@" + Nm, arg[I].ToString());
-                I += 1;
+                OpenConn();
+                Adpt = new SqlDataAdapter(StrSql, Conn);
+
+                int I = 0;
+                foreach (string Nm in argNm)
+                {
+                    // Null, or the text "null" in any case, is sent as DBNull. Every other value goes
+                    // as a string, for example 5 as "5", and SQL Server converts it to the column
+                    // type.
+                    if ((arg[I] == null) || (arg[I].ToString().ToLower() == "null"))
+                        Adpt.SelectCommand.Parameters.AddWithValue("@" + Nm, DBNull.Value);
+                    else
+                        Adpt.SelectCommand.Parameters.AddWithValue("@" + Nm, arg[I].ToString());
+                    I += 1;
+                }
+
+
+                Adpt.Fill(Dt);
+                Dr = Dt.Rows[0];
             }
-
-
-            Adpt.Fill(Dt);
-            Dr = Dt.Rows[0];
-
-
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
 
             return Res;
         }
@@ -248,26 +252,27 @@ namespace Uploader.BLL.Models
         {
             string DataXML = "";
 
-            object ret = null; //The out value of the function
+            DataTable ret = null; //The out value of the function
             try
             {
 
                 sql = sql.Trim();
                 if (((sql.ToUpper().IndexOf("SELECT") == 0) &&//Check is it select statment
                     (sql.ToUpper().IndexOf(" TOP ") > 9 || sql.ToUpper().IndexOf(" TOP ") == -1) //Check top num
-                    && (sql.ToUpper().IndexOf(" DISTINCT ") == 0))
+                    && (sql.ToUpper().IndexOf(" DISTINCT ") != 6))
                     && NumOfRecords > 0)
                     sql = " select top " + NumOfRecords.ToString() + sql.Substring(6, sql.Length - 6);
 
 
                 // The query runs inside execute('...'), so any single quote in sql must already be
-                // doubled. Reads use read uncommitted.
+                // doubled. Reads use read uncommitted. The server splits a long XML result over
+                // several rows, so all rows are read and joined.
                 sql = "execute(' Set transaction isolation level read uncommitted " + sql + " FOR XML RAW')";
 
 
-                GetField(sql, ref ret);
-                if (ret != null)
-                    DataXML = ret.ToString();
+                GetTable(sql, ref ret);
+                foreach (DataRow Row in ret.Rows)
+                    DataXML += Row[0].ToString();
             }
 
             catch (Exception Err)
@@ -284,11 +289,16 @@ namespace Uploader.BLL.Models
         public bool GetField(string StrSql, ref object Obj)
         {
             bool Res = true;
-            OpenConn();
-            Cmd = new SqlCommand(StrSql, Conn);
-            Obj = Cmd.ExecuteScalar();
-
-            CloseConn();
+            try
+            {
+                OpenConn();
+                Cmd = new SqlCommand(StrSql, Conn);
+                Obj = Cmd.ExecuteScalar();
+            }
+            finally
+            {
+                CloseConn();
+            }
 
             return Res;
         }
@@ -298,20 +308,26 @@ namespace Uploader.BLL.Models
         {
             bool Res = true;
 
-            OpenConn();
-            Cmd = new SqlCommand(StrSql, Conn);
-            int I = 0;
-            foreach (string Nm in argNm)
+            try
             {
-                if ((arg[I] == null) || (arg[I].ToString().ToLower() == "null"))
-                    Cmd.Parameters.AddWithValue("@" + Nm, DBNull.Value);
-                else
-                    Cmd.Parameters.AddWithValue("@" + Nm, arg[I].ToString());
-                I += 1;
-            }
+                OpenConn();
+                Cmd = new SqlCommand(StrSql, Conn);
+                int I = 0;
+                foreach (string Nm in argNm)
+                {
+                    if ((arg[I] == null) || (arg[I].ToString().ToLower() == "null"))
+                        Cmd.Parameters.AddWithValue("@" + Nm, DBNull.Value);
+                    else
+                        Cmd.Parameters.AddWithValue("@" + Nm, arg[I].ToString());
+                    I += 1;
+                }
 
-            Obj = Cmd.ExecuteScalar();
-            CloseConn();
+                Obj = Cmd.ExecuteScalar();
+            }
+            finally
+            {
+                CloseConn();
+            }
 
             return Res;
         }
@@ -323,11 +339,16 @@ namespace Uploader.BLL.Models
         {
             int Res = -1;
 
-            OpenConn();
-            Cmd = new SqlCommand(StrSql, Conn);
-            Res = Convert.ToInt32(Cmd.ExecuteScalar());
-
-            CloseConn();
+            try
+            {
+                OpenConn();
+                Cmd = new SqlCommand(StrSql, Conn);
+                Res = Convert.ToInt32(Cmd.ExecuteScalar());
+            }
+            finally
+            {
+                CloseConn();
+            }
             return Res;
         }
 
@@ -337,14 +358,20 @@ namespace Uploader.BLL.Models
         public string GetField_str(string StrSql)
         {
             string Res = string.Empty;
-            OpenConn();
-            Cmd = new SqlCommand(StrSql, Conn);
-            object TempRes = Cmd.ExecuteScalar();
-            if (TempRes != null)
-                Res = TempRes.ToString();
-            else
-                Res = "";
-            CloseConn();
+            try
+            {
+                OpenConn();
+                Cmd = new SqlCommand(StrSql, Conn);
+                object TempRes = Cmd.ExecuteScalar();
+                if (TempRes != null)
+                    Res = TempRes.ToString();
+                else
+                    Res = "";
+            }
+            finally
+            {
+                CloseConn();
+            }
             return Res;
         }
 
@@ -355,13 +382,19 @@ namespace Uploader.BLL.Models
         public bool Execute(string StrSql)
         {
             bool Res = true;
-            OpenConn();
-            Cmd = new SqlCommand(StrSql, Conn);
-            // Only this overload raises the timeout, to 120 seconds. The others keep the 30-second
-            // default.
-            Cmd.CommandTimeout = 120;
-            Cmd.ExecuteNonQuery();
-            CloseConn();
+            try
+            {
+                OpenConn();
+                Cmd = new SqlCommand(StrSql, Conn);
+                // Only this overload raises the timeout, to 120 seconds. The others keep the 30-second
+                // default.
+                Cmd.CommandTimeout = 120;
+                Cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                CloseConn();
+            }
 
             return Res;
         }
@@ -371,20 +404,26 @@ namespace Uploader.BLL.Models
         {
             bool Res = true;
 
-            OpenConn();
-            Cmd = new SqlCommand(StrSql, Conn);
-            int I = 0;
-            foreach (string Nm in argNm)
+            try
             {
-                if ((arg[I] == null) || (arg[I].ToString().ToLower() == "null"))
-                    Cmd.Parameters.AddWithValue("@" + Nm, DBNull.Value);
-                else
-                    Cmd.Parameters.AddWithValue("@" + Nm, arg[I].ToString());
-                I += 1;
-            }
+                OpenConn();
+                Cmd = new SqlCommand(StrSql, Conn);
+                int I = 0;
+                foreach (string Nm in argNm)
+                {
+                    if ((arg[I] == null) || (arg[I].ToString().ToLower() == "null"))
+                        Cmd.Parameters.AddWithValue("@" + Nm, DBNull.Value);
+                    else
+                        Cmd.Parameters.AddWithValue("@" + Nm, arg[I].ToString());
+                    I += 1;
+                }
 
-            Cmd.ExecuteNonQuery();
-            CloseConn();
+                Cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                CloseConn();
+            }
             return Res;
         }
 
@@ -394,10 +433,16 @@ namespace Uploader.BLL.Models
         public int ExecuteRes(string StrSql)
         {
             int Res = 0;
-            OpenConn();
-            Cmd = new SqlCommand(StrSql, Conn);
-            Res = Cmd.ExecuteNonQuery();
-            CloseConn();
+            try
+            {
+                OpenConn();
+                Cmd = new SqlCommand(StrSql, Conn);
+                Res = Cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                CloseConn();
+            }
 
             return Res;
         }

@@ -864,7 +864,8 @@ namespace Uploader.BLL.Models
 
         /// <summary>
         /// Serializes obj to the local config1.xml, then sends the file's text to the parameter web
-        /// service under the company and Lk in prm. Returns false on any error and true otherwise.
+        /// service under the company and Lk in prm. Returns false on any error or when the service
+        /// refuses the settings, and true otherwise.
         /// </summary>
         public static bool SaveToXML(config obj, LkParam prm)
         {
@@ -893,10 +894,9 @@ namespace Uploader.BLL.Models
                     BP.SwSQL = prm.SwSQL;
                     BP.UserCounter = prm.UserC;
                     BP.Prt_Company = prm.Prt_Company;
-                    // The service's boolean result is not checked; the method returns true
-                    // whenever the call itself does not throw.
+                    // The service's boolean result is returned, so a refused save gives false.
                     bool retValue = ws.SetUploader_Param(BP, s);
-                    return true;
+                    return retValue;
                 }
                 catch (Exception ex)
                 {
@@ -916,7 +916,8 @@ namespace Uploader.BLL.Models
         /// <summary>
         /// Fetches the stored settings for the company and Lk in prm from the parameter web
         /// service, overwrites the local config1.xml with the reply, then builds a config from it.
-        /// Never throws to the caller; every error becomes a default config.
+        /// Never throws to the caller; every error gives null, so a failed load is never taken for
+        /// stored settings.
         /// </summary>
         public static config LoadFromXML(LkParam prm)
         {
@@ -960,15 +961,20 @@ namespace Uploader.BLL.Models
                         settings.DtdProcessing = DtdProcessing.Prohibit;
                         settings.XmlResolver = null;
                         XmlReader xr = XmlReader.Create(r, settings);
-                        tmp = (config)x.Deserialize(xr);
+                        try
+                        {
+                            tmp = (config)x.Deserialize(xr);
+                        }
+                        finally
+                        {
+                            // Closed even when Deserialize throws, so the local file is not left
+                            // locked for the next write.
+                            r.Close();
+                        }
                         // A freshly deserialized object is marked non-empty explicitly; the
                         // serialized SwEmpty field would otherwise carry whatever value was stored
                         // with it.
                         tmp.SwEmpty = 0;
-                        // The reader is closed only on success; if Deserialize throws, the stream
-                        // stays open until it is collected, which can keep the local file locked
-                        // for the next write.
-                        r.Close();
                     }
                     return tmp;
                 }
@@ -983,9 +989,9 @@ namespace Uploader.BLL.Models
             catch (CustomException)
             {
                 // Any failure, whether the service call, the file write or the XML parse, ends
-                // here and returns a default config with SwEmpty left at 0, so callers cannot tell
-                // a failed load from an empty one by SwEmpty.
-                return new config();
+                // here (the CustomException has mailed it) and returns null, so no caller takes
+                // defaults for the stored settings or saves them over those.
+                return null;
             }
         }
     }

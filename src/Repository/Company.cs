@@ -35,8 +35,9 @@ namespace Uploader.BLL.Repository
             }
             catch (Exception ex)
             {
-                // Any failure, including a bad number in C or Prt_Company, returns null, not an
-                // empty list.
+                // Any failure, including a bad number in C or Prt_Company, is mailed and returns
+                // null, not an empty list.
+                new Uploader.BLL.Models.CustomException(" Err in Uploader.Company GetCompany()" + "<br>" + " Lk:" + LkC + "<br>", ex);
                 return null;
             }
 

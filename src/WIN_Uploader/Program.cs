@@ -44,7 +44,13 @@ namespace WIN_Uploader
                     Console.WriteLine("The login is not active.");
                     return 1;
                 }
-                AddJobs(jobs, prm, config.LoadFromXML(prm));
+                config cfg = config.LoadFromXML(prm);
+                if (cfg == null)
+                {
+                    Console.WriteLine("The settings of company " + c.C + " could not be read.");
+                    continue;
+                }
+                AddJobs(jobs, prm, cfg);
             }
             while (true)
             {

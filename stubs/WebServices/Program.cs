@@ -271,9 +271,11 @@ namespace WebServices
                     }
                 case "SetUploader_Param":
                     {
+                        // Settings are kept only for a company that the store lists.
                         Directory.CreateDirectory(StorePath("params"));
-                        File.WriteAllText(StorePath(Path.Combine("params", company + "_" + T(call, "prm/Lk") + ".xml")), T(call, "XmlParam"), Utf8);
-                        Value(w, op, true);
+                        if (CompanyExists(company))
+                            File.WriteAllText(StorePath(Path.Combine("params", company + "_" + T(call, "prm/Lk") + ".xml")), T(call, "XmlParam"), Utf8);
+                        Value(w, op, CompanyExists(company));
                         return;
                     }
                 case "GetSrvs_LinesByNm":
