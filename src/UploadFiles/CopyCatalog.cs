@@ -67,8 +67,8 @@ namespace Uploader.BLL.UploadFiles
             catch (Exception ex)
             {
                 string Note = "<br>";
-                throw new CustomException(" Err in Uploader.CopyCatalog" + Note + " Company:" + prm.Company + Note +
-                     " Lk:" + prm.Lk + Note, ex);
+                throw new CustomException(" Err in Uploader.CopyCatalog" + Note + " Company:" + LkPrm.Company + Note +
+                     " Lk:" + LkPrm.LkC + Note, ex);
             }
             }
             catch (CustomException)

@@ -25,8 +25,8 @@ namespace Uploader.BLL.UploadFiles
             {
                 LkMoadonWS.LkMoadon_Service ws = new LkMoadonWS.LkMoadon_Service();
                 ws.Timeout = 200000;
-                // prm is a field, so the catch below can put its company and Lk into the error
-                // text.
+                // prm is a field; the catch below takes the company and Lk from LkPrm, which is set
+                // even when the failure comes before this line.
                 prm = new LkMoadonWS.BaseParams()
                 {
                     Company = LkPrm.Company,
@@ -49,8 +49,8 @@ namespace Uploader.BLL.UploadFiles
                 // The folder passed in must already exist. This class does not create it, and the
                 // download always overwrites the fixed name LkMoadon.txt.
                 filePath = filePath + "\\LkMoadon.txt";
-                System.Net.WebClient wclient = new System.Net.WebClient();
-                wclient.DownloadFile(r.FilePathToDownload, filePath);
+                using (System.Net.WebClient wclient = new System.Net.WebClient())
+                    wclient.DownloadFile(r.FilePathToDownload, filePath);
 
                 UploadResult uploadRes = new UploadResult()
                 {
@@ -63,8 +63,8 @@ namespace Uploader.BLL.UploadFiles
             catch (Exception ex)
             {
                 string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DowmloadLkMoadonFile" + Note + " Company:" + prm.Company + Note +
-                     " Lk:" + prm.Lk + Note, ex);
+                throw new CustomException(" Err in Uploader.DowmloadLkMoadonFile" + Note + " Company:" + LkPrm.Company + Note +
+                     " Lk:" + LkPrm.LkC + Note, ex);
             }
             }
             catch (CustomException ex)

@@ -100,13 +100,15 @@ namespace Uploader.BLL.UploadFiles
                     OrderWS.CreateFileResult url = ws.GetOrder_File(DocType, prm, null);
                     if (!url.IsSucces) return new UploadResult { IsErrorOccurred = true, Message = url.ErrorMessage, ErrorsFolderName = filePath };
 
-                    WebClient webclient = new WebClient();
-                    webclient.DownloadFile(url.FilePathToDownload, filePath);
+                    using (WebClient webclient = new WebClient())
+                        webclient.DownloadFile(url.FilePathToDownload, filePath);
 
-                    // MaxC "0" or "null" means nothing was exported, so no records are flagged.
+                    // MaxC "0" or "null" means nothing was exported, so no records are flagged. Records
+                    // that the server fails to flag give an error, as they come again in the next file.
                     if (url.MaxC != "0" && url.MaxC != "null")
                     {
                         bool ChangeExportedFlag = ws.SetExpInvoice(DocType, prm, url.MaxC);
+                        if (!ChangeExportedFlag) return new UploadResult { IsErrorOccurred = true, Message = "Upload Error", ErrorsFolderName = filePath };
                     }
 
                     return new UploadResult { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath };
@@ -115,8 +117,8 @@ namespace Uploader.BLL.UploadFiles
                 {
                     string brk = "<br>";
                     throw new CustomException("" + " Err in Uploader.DownLoadOrderFiles" + brk
-                                                  + " Company:" + prm.Company + brk
-                                                  + " Lk:" + prm.Lk + brk
+                                                  + " Company:" + LkPrm.Company + brk
+                                                  + " Lk:" + LkPrm.LkC + brk
                                                      , ex
                                               );
                 }

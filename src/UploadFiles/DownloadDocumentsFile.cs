@@ -112,12 +112,14 @@ namespace Uploader.BLL.UploadFiles
                     };
 
                
-                System.Net.WebClient wclient = new System.Net.WebClient();
-                wclient.DownloadFile(r.FilePathToDownload, filePath);
+                using (System.Net.WebClient wclient = new System.Net.WebClient())
+                    wclient.DownloadFile(r.FilePathToDownload, filePath);
 
                 // This call runs only after the download succeeds, and passes r.MaxC back to the
-                // server. Its result is not checked.
+                // server. Records that it fails to flag give an error, as they come again.
                 bool success =ws.SetExpInvoice(DocType,prm,r.MaxC);
+                if (!success)
+                    return new UploadResult() { IsErrorOccurred = true, Message = "Upload Error", ErrorsFolderName = filePath };
 
                 UploadResult uploadRes = new UploadResult()
                 {
@@ -132,8 +134,8 @@ namespace Uploader.BLL.UploadFiles
             catch (Exception ex)
             {
                 string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DownloadDocumentsFile" + Note + " Company:" + prm.Company + Note +
-                     " Lk:" + prm.Lk + Note, ex);
+                throw new CustomException(" Err in Uploader.DownloadDocumentsFile" + Note + " Company:" + LkPrm.Company + Note +
+                     " Lk:" + LkPrm.LkC + Note, ex);
             }
             }
             catch (CustomException)

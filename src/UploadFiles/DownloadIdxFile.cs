@@ -102,9 +102,9 @@ namespace Uploader.BLL.UploadFiles
             // is downloaded.
             IdxWS.CreateFileResult url = ws.GetIdx_File(prm, Gprm);
             if (!url.IsSucces) return new UploadResult { IsErrorOccurred = true, Message = url.ErrorMessage, ErrorsFolderName = filePath };
-            WebClient webclient = new WebClient();
 
-            webclient.DownloadFile(url.FilePathToDownload, filePath);
+            using (WebClient webclient = new WebClient())
+                webclient.DownloadFile(url.FilePathToDownload, filePath);
 
             return new UploadResult { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath };
             #endregion
@@ -115,8 +115,8 @@ namespace Uploader.BLL.UploadFiles
                     // callers only ever get an "Upload Error" result, never an exception.
                     string brk = "<br>";
                     throw new CustomException("" + " Err in Uploader.DownloadIdxFile" + brk
-                                                  + " Company:" + prm.Company + brk
-                                                  + " Lk:" + prm.Lk + brk
+                                                  + " Company:" + LkPrm.Company + brk
+                                                  + " Lk:" + LkPrm.LkC + brk
                                                      , ex
                                               );
                 }

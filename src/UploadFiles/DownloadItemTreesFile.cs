@@ -60,9 +60,9 @@ namespace Uploader.BLL.UploadFiles
                     if (!res.IsSucces)
                         return new UploadResult { IsErrorOccurred = true, Message = res.ErrorMessage, ErrorsFolderName = filePath };
                     //download the file
-                    System.Net.WebClient client = new System.Net.WebClient();
                     // DownloadFile overwrites an existing file of the same name in the folder.
-                    client.DownloadFile(res.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(res.FilePathToDownload, filePath);
                     return new UploadResult { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath };
                     #endregion
                     
@@ -70,11 +70,11 @@ namespace Uploader.BLL.UploadFiles
                 catch (Exception ex)
                 {
                     string strDiv = "<br>";
-                    // prm is set before any call that can throw, so Company and Lk are available
-                    // here.
+                    // Company and Lk come from LkPrm, which is set even when the failure comes
+                    // before prm.
                     throw new CustomException(" Err in Uploader.DownloadItemTreesFile" + strDiv +
-                                              " Company:" + prm.Company + strDiv +
-                                              " Lk:" + prm.Lk + strDiv,
+                                              " Company:" + LkPrm.Company + strDiv +
+                                              " Lk:" + LkPrm.LkC + strDiv,
                                              ex);
                 }
             }

@@ -117,8 +117,8 @@ namespace Uploader.BLL.UploadFiles
                     };
 
                
-                System.Net.WebClient wclient = new System.Net.WebClient();
-                wclient.DownloadFile(r.FilePathToDownload, filePath);
+                using (System.Net.WebClient wclient = new System.Net.WebClient())
+                    wclient.DownloadFile(r.FilePathToDownload, filePath);
 
                 UploadResult uploadRes = new UploadResult()
                 {
@@ -133,8 +133,8 @@ namespace Uploader.BLL.UploadFiles
             catch (Exception ex)
             {
                 string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DownloadItemsFile" + Note + " Company:" + prm.Company + Note +
-                     " Lk:" + prm.Lk + Note, ex);
+                throw new CustomException(" Err in Uploader.DownloadItemsFile" + Note + " Company:" + LkPrm.Company + Note +
+                     " Lk:" + LkPrm.LkC + Note, ex);
             }
             }
             catch (CustomException ex)

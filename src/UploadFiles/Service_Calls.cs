@@ -45,8 +45,8 @@ namespace Uploader.BLL.UploadFiles
                     // the bare folder.
                     filePath = filePath + "\\" + "Service_Calls.txt";
                     //download the file
-                    System.Net.WebClient client = new System.Net.WebClient();
-                    client.DownloadFile(res.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(res.FilePathToDownload, filePath);
                     return new UploadResult { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath };
                     #endregion
                 }
@@ -54,8 +54,8 @@ namespace Uploader.BLL.UploadFiles
                 {
                     string strDiv = "<br>";
                     throw new CustomException(" Err in Uploader.Service_Calls" + strDiv +
-                                              " Company:" + prm.Company + strDiv +
-                                              " Lk:" + prm.Lk + strDiv,
+                                              " Company:" + LkPrm.Company + strDiv +
+                                              " Lk:" + LkPrm.LkC + strDiv,
                                              ex);
                 }
             }

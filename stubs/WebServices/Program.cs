@@ -306,6 +306,12 @@ namespace WebServices
                         return;
                     }
                 case "SetExpInvoice":
+                    // Rows are marked only for a company that the store lists.
+                    if (!CompanyExists(company))
+                    {
+                        Value(w, op, false);
+                        return;
+                    }
                     if (service == "Sales_Invoice_Service")
                         Append("exported.txt", service + "|" + company + "|" + T(call, "ExportListData"), "1");
                     else

@@ -43,10 +43,10 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     filePath = filePath + "\\m_invrpt.txt";
 
 
-                    System.Net.WebClient client = new System.Net.WebClient();
 
                     // Overwrites any m_invrpt.txt already in the folder.
-                    client.DownloadFile(res.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(res.FilePathToDownload, filePath);
 
                     return (new UploadResult() { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath });
                 }
@@ -54,7 +54,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
                 {
                     string LineBreak = "<br>";
                     throw new CustomException(" Err in Uploader.DownloadBalanceFile" + LineBreak + " Company:"
-                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                       + LkPrm.Company + LineBreak + " Lk:" + LkPrm.LkC + LineBreak, ex);
                 }
             }
             catch (CustomException)

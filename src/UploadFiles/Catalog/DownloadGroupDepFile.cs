@@ -42,10 +42,10 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     filePath = filePath + "\\t_dept.txt";
 
 
-                    System.Net.WebClient client = new System.Net.WebClient();
 
                     // Overwrites any t_dept.txt already in the folder.
-                    client.DownloadFile(res.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(res.FilePathToDownload, filePath);
 
                     return (new UploadResult() { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath });
                 }
@@ -53,7 +53,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
                 {
                     string LineBreak = "<br>";
                     throw new CustomException(" Err in Uploader.DownloadGroupDepFile" + LineBreak + " Company:"
-                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                       + LkPrm.Company + LineBreak + " Lk:" + LkPrm.LkC + LineBreak, ex);
                 }
             }
             catch (CustomException ex)

@@ -48,10 +48,10 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     filePath = filePath + "\\f_Nosaf.txt";
 
 
-                    System.Net.WebClient client = new System.Net.WebClient();
 
                     // Overwrites any f_Nosaf.txt already in the folder.
-                    client.DownloadFile(res.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(res.FilePathToDownload, filePath);
 
 
                     return (new UploadResult() { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath });
@@ -60,7 +60,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
                 {
                     string LineBreak = "<br>";
                     throw new CustomException(" Err in Uploader.DownloadNosafFile" + LineBreak + " Company:"
-                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                       + LkPrm.Company + LineBreak + " Lk:" + LkPrm.LkC + LineBreak, ex);
                 }
             }
             catch (CustomException)

@@ -59,10 +59,10 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     // file path instead of the folder.
                     filePath = filePath + "\\t_PrtSpk.txt";
 
-                    System.Net.WebClient client = new System.Net.WebClient();
 
                     // Overwrites any t_PrtSpk.txt already in the folder.
-                    client.DownloadFile(res.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(res.FilePathToDownload, filePath);
 
                     return (new UploadResult() { IsErrorOccurred = false, Message = "OK", ErrorsFolderName = filePath });
                 }
@@ -72,7 +72,7 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     // The error text names DownloadPresenceHoursFile, not this class, so searching
                     // logs by class name will not find it.
                     throw new CustomException(" Err in Uploader.DownloadPresenceHoursFile" + LineBreak + " Company:"
-                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                       + LkPrm.Company + LineBreak + " Lk:" + LkPrm.LkC + LineBreak, ex);
                 }
             }
             catch (CustomException)

@@ -47,8 +47,8 @@ namespace Uploader.BLL.UploadFiles.Catalog
                     };
 
                 filePath = filePath + "\\f_Shonot.txt";
-                System.Net.WebClient wclient = new System.Net.WebClient();
-                wclient.DownloadFile(r.FilePathToDownload, filePath);
+                using (System.Net.WebClient wclient = new System.Net.WebClient())
+                    wclient.DownloadFile(r.FilePathToDownload, filePath);
 
                 UploadResult uploadRes = new UploadResult()
                 {
@@ -61,8 +61,8 @@ namespace Uploader.BLL.UploadFiles.Catalog
             catch (Exception ex)
             {
                 string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DownloadShonotFile" + Note + " Company:" + prm.Company + Note +
-                     " Lk:" + prm.Lk + Note, ex);
+                throw new CustomException(" Err in Uploader.DownloadShonotFile" + Note + " Company:" + LkPrm.Company + Note +
+                     " Lk:" + LkPrm.LkC + Note, ex);
 
             }
             }

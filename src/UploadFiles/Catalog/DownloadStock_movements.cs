@@ -46,8 +46,8 @@ namespace Uploader.BLL.UploadFiles.Catalog
 
                 // The target folder must already exist, because it is not created here.
                 filePath = filePath + "\\Stock_movements.txt";
-                System.Net.WebClient wclient = new System.Net.WebClient();
-                wclient.DownloadFile(r.FilePathToDownload, filePath);
+                using (System.Net.WebClient wclient = new System.Net.WebClient())
+                    wclient.DownloadFile(r.FilePathToDownload, filePath);
 
                 UploadResult uploadRes = new UploadResult()
                 {
@@ -60,8 +60,8 @@ namespace Uploader.BLL.UploadFiles.Catalog
             catch (Exception ex)
             {
                 string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DownloadStock_movements" + Note + " Company:" + prm.Company + Note +
-                    " Lk:" + prm.Lk + Note, ex);
+                throw new CustomException(" Err in Uploader.DownloadStock_movements" + Note + " Company:" + LkPrm.Company + Note +
+                    " Lk:" + LkPrm.LkC + Note, ex);
             }
             }
             catch (CustomException)

@@ -44,8 +44,8 @@ namespace Uploader.BLL.UploadFiles.Catalog
 
                 // Each run overwrites the same fixed file name.
                 filePath = filePath + "\\t_stores.txt";
-                System.Net.WebClient wclient = new System.Net.WebClient();
-                wclient.DownloadFile(r.FilePathToDownload, filePath);
+                using (System.Net.WebClient wclient = new System.Net.WebClient())
+                    wclient.DownloadFile(r.FilePathToDownload, filePath);
 
                 UploadResult uploadRes = new UploadResult()
                 {
@@ -58,8 +58,8 @@ namespace Uploader.BLL.UploadFiles.Catalog
             catch (Exception ex)
             {
                 string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DownloadStoreFile" + Note + " Company:" + prm.Company + Note +
-                     " Lk:" + prm.Lk + Note, ex);
+                throw new CustomException(" Err in Uploader.DownloadStoreFile" + Note + " Company:" + LkPrm.Company + Note +
+                     " Lk:" + LkPrm.LkC + Note, ex);
             }
             }
             catch (CustomException)

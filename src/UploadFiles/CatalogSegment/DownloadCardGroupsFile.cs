@@ -51,8 +51,8 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
                     // Expects the folder without a trailing backslash. For example, C:\Out becomes
                     // C:\Out\sg_cardgroups.txt. An existing file is replaced.
                     filePath += @"\sg_cardgroups.txt";
-                    System.Net.WebClient client = new System.Net.WebClient();
-                    client.DownloadFile(Cfr.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(Cfr.FilePathToDownload, filePath);
                     return new UploadResult()
                     {
                         IsErrorOccurred = false,
@@ -66,8 +66,8 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
                     // catch then turns it into a result.
                     var br = "<br>";
                     throw new CustomException(" Err in Uploader.DownloadCardGroupsFile" + br +
-                                                " Company:" + prm.Company + br +
-                                                " Lk:" + prm.Lk + br , ex);
+                                                " Company:" + LkPrm.Company + br +
+                                                " Lk:" + LkPrm.LkC + br , ex);
                 }
             }
             catch (CustomException)

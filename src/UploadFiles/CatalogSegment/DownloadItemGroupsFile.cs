@@ -52,8 +52,8 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
                     // Appended without checking for a trailing backslash. For example, C:\Out
                     // gives C:\Out\sg_item_groups.txt, replacing any existing file.
                     filePath += @"\sg_item_groups.txt";
-                    System.Net.WebClient client = new System.Net.WebClient();
-                    client.DownloadFile(Cfr.FilePathToDownload, filePath);
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(Cfr.FilePathToDownload, filePath);
                     return new UploadResult()
                     {
                         IsErrorOccurred = false,
@@ -67,8 +67,8 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
                     // The CustomException constructor sends the mail. The catch below converts it
                     // into a result rather than rethrowing.
                     throw new CustomException(" Err in Uploader.DownloadItemGroupsFile" + br +
-                                                " Company:" + prm.Company + br +
-                                                " Lk:" + prm.Lk + br , ex);
+                                                " Company:" + LkPrm.Company + br +
+                                                " Lk:" + LkPrm.LkC + br , ex);
                 }
             }
             catch (CustomException)

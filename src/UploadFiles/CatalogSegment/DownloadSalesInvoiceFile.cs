@@ -48,24 +48,23 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
 
                     UploadResult = SalesInvoiceFile(filePath);
 
-                    // Each call sets res, and the loop stops only once ExportListData comes back
-                    // null or empty. A batch that fails returns without writing anything, and res
-                    // then decides whether another call follows.
-                    while (res.ExportListData != null && res.ExportListData!="")
+                    // Each call sets res, and the loop stops once ExportListData comes back null or
+                    // empty, or once a batch fails, as that batch is not marked as exported and
+                    // would come back again.
+                    while (res.ExportListData != null && res.ExportListData!="" && !UploadResult.IsErrorOccurred)
                     {
                         NumFile++;
                         UploadResult = SalesInvoiceFile(filePath);
                     }
 
-                    // Only the result of the last batch is returned, so a failure in an earlier
-                    // batch is hidden if a later batch succeeds.
+                    // The result of the last batch is returned; a failed batch is always the last.
                     return UploadResult;
                 }
                 catch (Exception ex)
                 {
                     string LineBreak = "<br>";
                     throw new CustomException(" Err in Uploader.DownloadSalesInvoiceFile" + LineBreak + " Company:"
-                       + prm.Company + LineBreak + " Lk:" + prm.Lk + LineBreak, ex);
+                       + LkPrm.Company + LineBreak + " Lk:" + LkPrm.LkC + LineBreak, ex);
                 }
             }
             catch (CustomException)
@@ -96,21 +95,26 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
                 // Minute-resolution stamp, e.g. 5 March 2024 14:07 gives "050320241407".
                 string str_DataTime = System.DateTime.Now.ToString("ddMMyyyyHHmm");
 
-                System.Net.WebClient client = new System.Net.WebClient();
-
-                // With fewer than two parts nothing is downloaded and the batch still reports OK.
+                // With fewer than two parts nothing is downloaded: that reports OK when no batch is
+                // named, and is an error for a named batch, which then stays unexported.
                 if (fileNamePath.Length > 1)
                 {
-                    client.DownloadFile(fileNamePath[0], filePath + "\\sg_invoice_headers" + str_DataTime + "_" + NumFile + ".txt");
-                    client.DownloadFile(fileNamePath[1], filePath + "\\sg_invoice_lines" + str_DataTime + "_" + NumFile + ".txt");
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                    {
+                        client.DownloadFile(fileNamePath[0], filePath + "\\sg_invoice_headers" + str_DataTime + "_" + NumFile + ".txt");
+                        client.DownloadFile(fileNamePath[1], filePath + "\\sg_invoice_lines" + str_DataTime + "_" + NumFile + ".txt");
+                    }
 
                     // Runs only after both downloads succeed, so a failed download never reaches
-                    // this call.
+                    // this call. A batch that the service does not mark is reported as failed.
                     bool ds = srv.SetExpInvoice(prm, res.ExportListData);
-
+                    if (!ds)
+                        return (new UploadResult() { IsErrorOccurred = true, Message = "Upload Error", ErrorsFolderName = filePath });
 
 
                 }
+                else if (!string.IsNullOrEmpty(res.ExportListData))
+                    return (new UploadResult() { IsErrorOccurred = true, Message = "Upload Error", ErrorsFolderName = filePath });
             }
             catch (Exception ex)
             {
