@@ -51,12 +51,11 @@ namespace Uploader.BLL.UploadFiles
             try
             {
 
-                // Only these four extensions are accepted, and ".jpeg" is not among them. The
-                // check is a substring test on the joined list, so a file with no extension passes
-                // it, because the empty string is contained in any string.
-                string filteExtensions = ".jpg,.bmp,.gif,.png";
+                // Only these extensions are accepted, in any case. Each is compared whole, so a
+                // file with no extension or a part of one is refused.
+                string filteExtensions = ".jpg,.jpeg,.bmp,.gif,.png";
                 string fileExt = System.IO.Path.GetExtension(filePath);
-                if (!filteExtensions.ToUpper().Contains(fileExt.ToUpper()))
+                if (!filteExtensions.ToUpper().Split(',').Contains(fileExt.ToUpper()))
                     return new UploadResult()
                     {
                         IsErrorOccurred = true,
@@ -144,10 +143,10 @@ namespace Uploader.BLL.UploadFiles
                 }
 
                 long numBytes = f1.Length;
-                // The file is opened for ReadWrite with ReadWrite sharing, so another process may
-                // have it open at the same time. The cast to int limits a single read to files
-                // under 2 GB.
-                FileStream fStream = new FileStream(filePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                // The file is opened for Read with ReadWrite sharing, so another process may have
+                // it open at the same time, and a read-only file is sent too. The cast to int
+                // limits a single read to files under 2 GB.
+                FileStream fStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] data;
                 using (BinaryReader br = new BinaryReader(fStream))
                 {
@@ -169,11 +168,10 @@ namespace Uploader.BLL.UploadFiles
             {
                 string Note = "<br>";
                 // Every failure inside the inner try is wrapped in a CustomException, so the outer
-                // catch can turn it into a result. If the failure happens before prm is assigned,
-                // prm is null and this line throws a NullReferenceException, which escapes the
-                // outer catch.
-                throw new CustomException(" Err in Uploader.DegemPicture"+ Note + " Company:" + prm.Company + Note +
-                           " Lk:" + prm.Lk + Note, ex);
+                // catch can turn it into a result. Company and Lk come from LkPrm, which is set
+                // even when the failure happens before prm is assigned.
+                throw new CustomException(" Err in Uploader.DegemPicture"+ Note + " Company:" + LkPrm.Company + Note +
+                           " Lk:" + LkPrm.LkC + Note, ex);
             }
             }
             catch (CustomException ex)

@@ -58,9 +58,9 @@ namespace Uploader.BLL.UploadFiles
             {
                 try
                 {
-                    // Only the text after the first dot is tested, so "a.b.csv" is not skipped,
-                    // and a name with no dot throws and is reported as an upload error.
-                    if (filePath.Split('.')[1].ToLower() != "csv")
+                    // Only the text after the first dot of the file name is tested, so "a.b.csv" is
+                    // not skipped, and a name with no dot throws and is reported as an upload error.
+                    if (Path.GetFileName(filePath).Split('.')[1].ToLower() != "csv")
                     {
                         int MyType = 1;
                         // These two LkC values read tab-separated files with the type-2 column
@@ -134,7 +134,9 @@ namespace Uploader.BLL.UploadFiles
                                             SupplierID = a[1].ToString();
                                             if (!int.TryParse(a[2].ToString(), out StoreKod))
                                             {
+                                                // The header's lines are dropped with it.
                                                 errorsDocs.Append("מחסן שגוי:" + "\n" + line1 + "\n\n");
+                                                swError = true;
                                                 continue;
                                             }
                                             // Utils.SetDate receives today's date as its fallback
@@ -193,8 +195,8 @@ namespace Uploader.BLL.UploadFiles
                             }
                         }
                         // The last document has no following H line, so it is written here after
-                        // the loop.
-                        if (lstItems.Count > 0)
+                        // the loop, unless it failed.
+                        if ((lstItems.Count > 0) && (!swError))
                         {
                             writeDoc(lstItems, swPrice, chkExistDoc);
                             lstItems = new List<ClsItems>();
@@ -206,6 +208,9 @@ namespace Uploader.BLL.UploadFiles
                         swLog.Close();
                         #endregion
                     }
+                    // A CSV file is skipped, and its log is closed.
+                    else
+                        swLog.Close();
                 }
                 catch (Exception ex)
                 {

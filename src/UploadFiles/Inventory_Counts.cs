@@ -130,9 +130,13 @@ namespace Uploader.BLL.UploadFiles
                     if (!string.IsNullOrEmpty(errorsDocs.ToString())) swLog.WriteLine("\n\nנפילות בקובץ" + filePath);
                     swLog.WriteLine(errorsDocs);
                     swLog.Close();
+                    // A file whose name gives no store and date was not uploaded.
+                    if (!IsDate) return new UploadResult { IsErrorOccurred = true, Message = "שם קובץ לא תקין" };
                 }
                 catch (Exception ex)
                 {
+                    // Closed here too, so a failure does not leave the log file open.
+                    swLog.Close();
                     string strDiv = "<br>";
                     throw new CustomException(" Err in Uploader.Inventory_Counts" + strDiv +
                                               " Company:" + LkPrm.Company + strDiv +

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Uploader.BLL.Models;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -66,11 +67,11 @@ namespace Uploader.BLL.UploadFiles
                 #region prepare File
                 try
                 {
-                    // The check is a substring match, so an extension like ".p" or ".jp" also
-                    // passes; ".jpeg" is not in the list and is rejected.
-                    string FileTypes = ".jpg,.bmp,.gif,.png";
+                    // Each extension is compared whole, so one like ".p" or ".jp", or none, is
+                    // refused.
+                    string FileTypes = ".jpg,.jpeg,.bmp,.gif,.png";
                     string FileExtention = Path.GetExtension(filePath);
-                    if (!FileTypes.ToUpper().Contains(FileExtention.ToUpper()))
+                    if (!FileTypes.ToUpper().Split(',').Contains(FileExtention.ToUpper()))
                     {
                         return new UploadResult { IsErrorOccurred = true, Message = "סוג קובץ לא נתמך" };
                     }
@@ -161,7 +162,7 @@ namespace Uploader.BLL.UploadFiles
 
                     long numBytes = fileInfo.Length;
                     // The file is read in full into memory and sent as one request.
-                    using (FileStream fStream = new FileStream(filePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                    using (FileStream fStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         byte[] data;
                         using (BinaryReader br = new BinaryReader(fStream))
@@ -177,8 +178,8 @@ namespace Uploader.BLL.UploadFiles
                 {
                     string brk = "<br>";
                     throw new CustomException("" + " Err in Uploader.ItemsPicture" + brk
-                                                  + " Company:" + prm.Company + brk
-                                                  + " Lk:" + prm.Lk + brk
+                                                  + " Company:" + LkPrm.Company + brk
+                                                  + " Lk:" + LkPrm.LkC + brk
                                                      , ex
                                               );
                 }

@@ -233,17 +233,19 @@ namespace Uploader.BLL.UploadFiles
                         ds.Tables.Add(dt);
                         b = objIt.ChkItemsExist(prmIt, ds);
                         ds.Tables.Remove(dt);
-                        // When any item is missing nothing is written and bb stays true, so no
+                        // When any item is missing nothing is written and bb turns false, so the
                         // error is logged.
+                        bb = false;
                         if (b)
                         {
-                            bb = false;
                             bb = ws.Write_DeliveryDocument(ref ClsDoc, LogIn_Kod, LogIn_Password);
                         }
                     }
                     catch (Exception ex)
                     {
                         if(ds.Tables.Count > 0) ds.Tables.Remove(dt);
+                        // The failure goes on to the catch below, which logs it.
+                        throw;
                     }
                     
                     #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Uploader.BLL.Models;
 using Uploader.localhost;
 using Dynamsoft.DotNet.TWAIN;
@@ -70,8 +71,9 @@ namespace Uploader.BLL.UploadFiles
                 #region prepare File
                 string FileTypes = ".pdf,.jpg";
                 string FileExtention = Path.GetExtension(filePath);
-                // Case-sensitive substring test, so ".PDF" or ".JPG" is rejected.
-                if (!FileTypes.Contains(FileExtention))
+                // Case-sensitive test of the whole extension, so ".PDF" or ".JPG", a part of an
+                // extension or none is rejected.
+                if (!FileTypes.Split(',').Contains(FileExtention))
                 {
                     return new UploadResult { IsErrorOccurred = true, Message = "The file type not supported" };
                 }
