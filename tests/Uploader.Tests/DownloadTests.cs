@@ -48,6 +48,35 @@ namespace Uploader.Tests
         }
 
         [Fact]
+        public void SettingsThatCannotBeLoadedGiveNullAndAreNotSavedOver()
+        {
+            Assert.False(config.SaveToXML(new config(), Login(9, 340)));
+            string stored = Path.Combine(services.WS.DataDir, "params", "1_341.xml");
+            File.WriteAllText(stored, "<config><DownLoadOrderFolderName>out");
+            Assert.Null(config.LoadFromXML(Login(1, 341)));
+            Assert.True(config.SaveToXML(new config(), Login(1, 342)));
+            string dir = StandIn.NewDir("unread");
+            Assert.True(new DownLoadOrderFiles(Login(1, 341), dir, 1, "616").TransferFile(dir).IsErrorOccurred);
+            Assert.Equal("<config><DownLoadOrderFolderName>out", File.ReadAllText(stored));
+        }
+
+        [Fact]
+        public void AnExportThatTheServiceDoesNotMarkGivesAnError()
+        {
+            File.AppendAllText(Path.Combine(services.WS.DataDir, "tables", "GetOrder_File.txt"), "9\t616\t1\torder of 9\n");
+            File.AppendAllText(Path.Combine(services.WS.DataDir, "tables", "GetReceipt_Document_File.txt"), "9\t270\t1\t5\t01/03/2024\n");
+            File.AppendAllText(Path.Combine(services.WS.DataDir, "tables", "GetSalesInvoice_File.txt"), "9\tB9\tH\theader of 9\n9\tB9\tL\tline of 9\n");
+            string dir = StandIn.NewDir("unmarked");
+            Assert.True(new DownLoadOrderFiles(Login(9, 350), dir, 1, "616").TransferFile(dir).IsErrorOccurred);
+            Assert.True(new DownloadDocumentsFile(Login(9, 350), dir, 1, 270).TransferFile(dir).IsErrorOccurred);
+            string invoices = StandIn.NewDir("unmarked");
+            var run = System.Threading.Tasks.Task.Run(() => new DownloadSalesInvoiceFile(Login(9, 350), invoices, 1).TransferFile(invoices));
+            Assert.True(run.Wait(30000), "the batch is fetched again and again");
+            Assert.True(run.Result.IsErrorOccurred);
+            Assert.Equal(2, Directory.GetFiles(invoices).Length);
+        }
+
+        [Fact]
         public void TheLoginListsItsCompaniesAndOnlyAnActiveLoginPasses()
         {
             Uploader.BLL.Models.Company company = Assert.Single(new Uploader.BLL.Repository.Company().GetCompany(100, 0));

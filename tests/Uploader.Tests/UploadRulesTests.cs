@@ -2,6 +2,7 @@ using System.IO;
 using Uploader.BLL.Models;
 using Uploader.BLL.UploadFiles;
 using Uploader.BLL.UploadFiles.Catalog;
+using Uploader.Properties;
 using Xunit;
 
 namespace Uploader.Tests
@@ -31,20 +32,27 @@ namespace Uploader.Tests
         [Fact]
         public void PicturesOfAnUnsupportedTypeAreRefused()
         {
-            string file = NewFile("item.jpeg", "not sent");
-            UploadResult items = new ItemsPicture(Login(), "", 1, 0, "", "", 0, 1).TransferFile(file);
-            UploadResult degem = new DegemPicture(Login(), "", 1, 0, 1).TransferFile(file);
-            Assert.True(items.IsErrorOccurred);
-            Assert.Equal("סוג קובץ לא נתמך", items.Message);
-            Assert.True(degem.IsErrorOccurred);
-            Assert.Equal("סוג קובץ לא נתמך", degem.Message);
+            foreach (string name in new[] { "item.tif", "item", "item.jp" })
+            {
+                string file = NewFile(name, "not sent");
+                UploadResult items = new ItemsPicture(Login(), "", 1, 0, "", "", 0, 1).TransferFile(file);
+                UploadResult degem = new DegemPicture(Login(), "", 1, 0, 1).TransferFile(file);
+                Assert.True(items.IsErrorOccurred, name);
+                Assert.Equal("סוג קובץ לא נתמך", items.Message);
+                Assert.True(degem.IsErrorOccurred, name);
+                Assert.Equal("סוג קובץ לא נתמך", degem.Message);
+            }
+            string jpeg = NewFile("item.jpeg", "sent");
+            Assert.False(new ItemsPicture(Login(), "", 1, 0, "", "", 0, 1).TransferFile(jpeg).IsErrorOccurred);
+            Assert.False(new DegemPicture(Login(), "", 1, 0, 1).TransferFile(jpeg).IsErrorOccurred);
         }
 
         [Fact]
         public void ScannedDocumentsOfAnotherTypeOrOfFourMegabytesAreRefused()
         {
             SignDocuments sign = new SignDocuments(Login(), "", 1);
-            Assert.Equal("The file type not supported", sign.UploadFile(NewFile("scan.png", "x"), 1, 2024, 270).Message);
+            foreach (string name in new[] { "scan.png", "scan", "scan.pd" })
+                Assert.Equal("The file type not supported", sign.UploadFile(NewFile(name, "x"), 1, 2024, 270).Message);
             string big = NewFile("scan.pdf", "");
             File.WriteAllBytes(big, new byte[4000000]);
             UploadResult res = sign.UploadFile(big, 1, 2024, 270);
@@ -58,10 +66,16 @@ namespace Uploader.Tests
             string file = NewFile("count_of_main_store.txt", "1001,5\n");
             int before = services.WS.Store("InventoryCounts.txt").Length;
             UploadResult res = new Inventory_Counts(Login(), "", 1).TransferFile(file);
-            Assert.False(res.IsErrorOccurred);
+            Assert.True(res.IsErrorOccurred);
             string log = File.ReadAllText(Path.Combine(Path.GetDirectoryName(file), "ErrorMessage", "count_of_main_store.txt.txt"));
             Assert.Contains("שם קובץ לא תקין", log);
             Assert.Equal(before, services.WS.Store("InventoryCounts.txt").Length);
+
+            // A name too short for a store and date fails; the log is closed, so the next try
+            // opens it again.
+            string shortName = NewFile("short.txt", "1001,5\n");
+            new Inventory_Counts(Login(), "", 1).TransferFile(shortName);
+            Assert.True(new Inventory_Counts(Login(), "", 1).TransferFile(shortName).IsErrorOccurred);
         }
 
         [Fact]
@@ -78,8 +92,26 @@ namespace Uploader.Tests
             {
                 Services.PointAt(services.WS.Port);
             }
-            StandIn.WaitFor(() => services.Mail.Contains("Error in Uploader"), 10);
+            StandIn.WaitFor(() => services.Mail.Contains("Err in Uploader.DownloadStoreFile"), 10);
             Assert.Contains("Err in Uploader.DownloadStoreFile", services.Mail);
+        }
+
+        [Fact]
+        public void AJobWhoseServiceCannotBeBuiltGivesAnErrorResult()
+        {
+            foreach (string setting in new[] { "CalriRio_SochenWS_Sochen_Service", "CalriRio_LkMoadonWS_LkMoadon_Service", "CalriRio_DegemPictureWS_FileUploader_Degem" })
+                Settings.Default[setting] = "no address";
+            try
+            {
+                string dir = StandIn.NewDir("out");
+                Assert.True(new DownloadShochen(Login(), dir, 1).TransferFile(dir).IsErrorOccurred);
+                Assert.True(new DowmloadLkMoadonFile(Login(), dir, 1).TransferFile(dir).IsErrorOccurred);
+                Assert.True(new DegemPicture(Login(), "", 1, 0, 1).TransferFile(NewFile("1002.jpg", "x")).IsErrorOccurred);
+            }
+            finally
+            {
+                Services.PointAt(services.WS.Port);
+            }
         }
     }
 }

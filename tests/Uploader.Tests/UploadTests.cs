@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using Uploader.BLL.Models;
 using Uploader.BLL.UploadFiles;
+using Uploader.Properties;
 using Xunit;
 using static Uploader.Tests.UploadRulesTests;
 
@@ -80,8 +81,23 @@ namespace Uploader.Tests
             new ShippingDocument(Login(), "", 1).TransferFile(file);
             Assert.Equal(before, services.WS.Store("DeliveryDocuments.txt").Length);
 
-            new ShippingDocument(Login(), "", 1).TransferFile(NewFile("unknown.txt", Line("03/02/2024", "1", "9999", "1", "1") + "\n"));
+            string unknown = NewFile("unknown.txt", Line("03/02/2024", "1", "9999", "1", "1") + "\n");
+            new ShippingDocument(Login(), "", 1).TransferFile(unknown);
             Assert.Equal(before, services.WS.Store("DeliveryDocuments.txt").Length);
+            Assert.Contains("נפילה בקליטת מסמך", Log(unknown));
+
+            string noItems = NewFile("items.txt", Line("05/02/2024", "1", "1001", "1", "5.9") + "\n");
+            Settings.Default["CalriRio_ItemsWS_Items_Service"] = "http://127.0.0.1:" + StandIn.FreePort() + "/Items_Service.asmx";
+            try
+            {
+                new ShippingDocument(Login(), "", 1).TransferFile(noItems);
+            }
+            finally
+            {
+                Services.PointAt(services.WS.Port);
+            }
+            Assert.Equal(before, services.WS.Store("DeliveryDocuments.txt").Length);
+            Assert.Contains("נפילה writeDoc()", Log(noItems));
 
             string wrongLogin = NewFile("login.txt", Line("04/02/2024", "1", "1001", "1", "5.9") + "\n");
             new ShippingDocument(Login(1, 101), "", 1).TransferFile(wrongLogin);
@@ -93,12 +109,16 @@ namespace Uploader.Tests
         public void GoodsReceiptsAreWrittenUnderTheirOwnHeaders()
         {
             string file = NewFile("receipt.txt", "H,7001,1,15/03/2024,9001\nL,1001,5,11\nL,1002,2,11\nH,7002,2,16/03/2024,9002\nL,1001,1,12\n"
-                + "X,bad line\nH,7003,x,16/03/2024,9003\nH,7004,9,16/03/2024,9004\nL,1001,1,13\n");
+                + "X,bad line\nH,7003,x,16/03/2024,9003\nL,1002,1,14\nH,7004,9,16/03/2024,9004\nL,1001,1,13\n"
+                + "H,7006,1,17/03/2024,9006\nL,1001,x,13\nL,1002,1,13\nH,7007,1,17/03/2024,9007\nL,1001,1,13\nH,7008,1,17/03/2024,9008\nL,1002,1,13\nL,1001,x,13\n");
             Assert.False(new GoodsReceipt_Documents(Login(), "", 1).TransferFile(file).IsErrorOccurred);
             string[] rows = services.WS.Store("GoodsReceipts.txt").Split('\n').Where(l => l.Contains("\t700")).Select(l => string.Join(",", l.Split('\t').Skip(3))).ToArray();
             Assert.Contains("7001,15/03/2024,1,9001,1001:5:11;1002:2:11", rows);
             Assert.Contains("7002,16/03/2024,2,9002,1001:1:12", rows);
+            Assert.Contains("7007,17/03/2024,1,9007,1001:1:13", rows);
+            Assert.DoesNotContain(rows, r => r.StartsWith("7006") || r.StartsWith("7008"));
             string log = Log(file);
+            Assert.DoesNotContain("Unknown store 0", log);
             Assert.Contains("סוג שורה שגויה", log);
             Assert.Contains("מחסן שגוי", log);
             Assert.Contains("Unknown store 9", log);
