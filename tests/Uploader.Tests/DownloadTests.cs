@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Uploader.BLL.Models;
 using Uploader.BLL.Repository;
 using Uploader.BLL.UploadFiles;
@@ -61,7 +62,7 @@ namespace Uploader.Tests
         }
 
         [Fact]
-        public void AnExportThatTheServiceDoesNotMarkGivesAnError()
+        public async Task AnExportThatTheServiceDoesNotMarkGivesAnError()
         {
             File.AppendAllText(Path.Combine(services.WS.DataDir, "tables", "GetOrder_File.txt"), "9\t616\t1\torder of 9\n");
             File.AppendAllText(Path.Combine(services.WS.DataDir, "tables", "GetReceipt_Document_File.txt"), "9\t270\t1\t5\t01/03/2024\n");
@@ -70,9 +71,9 @@ namespace Uploader.Tests
             Assert.True(new DownLoadOrderFiles(Login(9, 350), dir, 1, "616").TransferFile(dir).IsErrorOccurred);
             Assert.True(new DownloadDocumentsFile(Login(9, 350), dir, 1, 270).TransferFile(dir).IsErrorOccurred);
             string invoices = StandIn.NewDir("unmarked");
-            var run = System.Threading.Tasks.Task.Run(() => new DownloadSalesInvoiceFile(Login(9, 350), invoices, 1).TransferFile(invoices));
-            Assert.True(run.Wait(30000), "the batch is fetched again and again");
-            Assert.True(run.Result.IsErrorOccurred);
+            var run = Task.Run(() => new DownloadSalesInvoiceFile(Login(9, 350), invoices, 1).TransferFile(invoices));
+            Assert.True(await Task.WhenAny(run, Task.Delay(30000)) == run, "the batch is fetched again and again");
+            Assert.True((await run).IsErrorOccurred);
             Assert.Equal(2, Directory.GetFiles(invoices).Length);
         }
 
