@@ -272,10 +272,11 @@ namespace WebServices
                 case "SetUploader_Param":
                     {
                         // Settings are kept only for a company that the store lists.
+                        bool listed = CompanyExists(company);
                         Directory.CreateDirectory(StorePath("params"));
-                        if (CompanyExists(company))
+                        if (listed)
                             File.WriteAllText(StorePath(Path.Combine("params", company + "_" + T(call, "prm/Lk") + ".xml")), T(call, "XmlParam"), Utf8);
-                        Value(w, op, CompanyExists(company));
+                        Value(w, op, listed);
                         return;
                     }
                 case "GetSrvs_LinesByNm":
