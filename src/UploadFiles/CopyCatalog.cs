@@ -66,9 +66,9 @@ namespace Uploader.BLL.UploadFiles
             }
             catch (Exception ex)
             {
-                string Note = "<br>";
-                throw new CustomException(" Err in Uploader.CopyCatalog" + Note + " Company:" + LkPrm.Company + Note +
-                     " Lk:" + LkPrm.LkC + Note, ex);
+                string LineBreak = "<br>";
+                throw new CustomException(" Err in Uploader.CopyCatalog" + LineBreak + " Company:" + LkPrm.Company + LineBreak +
+                     " Lk:" + LkPrm.LkC + LineBreak, ex);
             }
             }
             catch (CustomException)

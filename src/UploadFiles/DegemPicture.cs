@@ -166,12 +166,12 @@ namespace Uploader.BLL.UploadFiles
 
             catch (Exception ex)
             {
-                string Note = "<br>";
+                string LineBreak = "<br>";
                 // Every failure inside the inner try is wrapped in a CustomException, so the outer
                 // catch can turn it into a result. Company and Lk come from LkPrm, which is set
                 // even when the failure happens before prm is assigned.
-                throw new CustomException(" Err in Uploader.DegemPicture"+ Note + " Company:" + LkPrm.Company + Note +
-                           " Lk:" + LkPrm.LkC + Note, ex);
+                throw new CustomException(" Err in Uploader.DegemPicture"+ LineBreak + " Company:" + LkPrm.Company + LineBreak +
+                           " Lk:" + LkPrm.LkC + LineBreak, ex);
             }
             }
             catch (CustomException ex)

@@ -133,9 +133,9 @@ namespace Uploader.BLL.UploadFiles
             }
             catch (Exception ex)
             {
-                string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DownloadDocumentsFile" + Note + " Company:" + LkPrm.Company + Note +
-                     " Lk:" + LkPrm.LkC + Note, ex);
+                string LineBreak = "<br>";
+                throw new CustomException(" Err in Uploader.DownloadDocumentsFile" + LineBreak + " Company:" + LkPrm.Company + LineBreak +
+                     " Lk:" + LkPrm.LkC + LineBreak, ex);
             }
             }
             catch (CustomException)

@@ -59,9 +59,9 @@ namespace Uploader.BLL.UploadFiles.Catalog
             }
             catch (Exception ex)
             {
-                string Note = "<br>";
-                throw new CustomException(" Err in Uploader.DownloadStock_movements" + Note + " Company:" + LkPrm.Company + Note +
-                    " Lk:" + LkPrm.LkC + Note, ex);
+                string LineBreak = "<br>";
+                throw new CustomException(" Err in Uploader.DownloadStock_movements" + LineBreak + " Company:" + LkPrm.Company + LineBreak +
+                    " Lk:" + LkPrm.LkC + LineBreak, ex);
             }
             }
             catch (CustomException)
