@@ -71,7 +71,7 @@ namespace Uploader.BLL.UploadFiles
                         }
                         #region קליטת מסמך
 
-                        int skuLenIndx, SrialNumIndx, IsCopyDocIndx, qutIndx, priceIndx, OrderIndx;
+                        int ReferenceIndx, DocTypeIndx, LineOrderIndx, LineDateIndx, LineRemarkIndx, OrderIndx;
                         swAlternateID = false;
                         chkExistDoc = false;
                         switch (MyType)
@@ -80,7 +80,7 @@ namespace Uploader.BLL.UploadFiles
                                 // In type 2 the reference is column 5 and the document type column
                                 // 4; lines are matched by alternate ID and the document must
                                 // already exist.
-                                skuLenIndx = 5; SrialNumIndx = 4; IsCopyDocIndx = 3; qutIndx = 4; priceIndx = 5; OrderIndx = 0;
+                                ReferenceIndx = 5; DocTypeIndx = 4; LineOrderIndx = 3; LineDateIndx = 4; LineRemarkIndx = 5; OrderIndx = 0;
                                 swAlternateID = true;
                                 swPrice = false;
                                 chkExistDoc = true;
@@ -89,26 +89,26 @@ namespace Uploader.BLL.UploadFiles
                                 // The default layout takes the reference from column 4 and a
                                 // line's order number from column 3, and prices come from the
                                 // order.
-                                skuLenIndx = 4; SrialNumIndx = 0; IsCopyDocIndx = 0; qutIndx = 0; priceIndx = 0; OrderIndx = 3;
+                                ReferenceIndx = 4; DocTypeIndx = 0; LineOrderIndx = 0; LineDateIndx = 0; LineRemarkIndx = 0; OrderIndx = 3;
                                 swPrice = true;
                                 break;
                         }
                         using (StreamReader sr = new StreamReader(filePath))
                         {
-                            string line1;
-                            string[] a;
+                            string line;
+                            string[] fields;
                             string LineOrder, LineDate, LineRemark;
                             while (!sr.EndOfStream) //read all file
                             {
-                                line1 = sr.ReadLine();
+                                line = sr.ReadLine();
                                 if (MyType == 2)
                                 {
                                     #region סוג קובץ
-                                    a = line1.Split('\t');
+                                    fields = line.Split('\t');
                                 }
                                 else
                                 {
-                                    a = line1.Split(',');
+                                    fields = line.Split(',');
                                 }
 
                                 #endregion  סוג קובץ
@@ -116,13 +116,13 @@ namespace Uploader.BLL.UploadFiles
                                 {
                                     // Lines other than H or L are logged and skipped; a blank line
                                     // splits to one empty field and lands here too.
-                                    if ((a[0].ToString() != "H") && (a[0].ToString() != "L"))
+                                    if ((fields[0] != "H") && (fields[0] != "L"))
                                     {
-                                        errorsDocs.Append("סוג שורה שגויה:" + "\n" + line1 + "\n\n");
+                                        errorsDocs.Append("סוג שורה שגויה:" + "\n" + line + "\n\n");
                                         continue;
                                     }
                                     swHeader = false;
-                                    switch (a[0].ToString())
+                                    switch (fields[0])
                                     {
                                         case "H":
                                             // The lines gathered so far belong to the previous
@@ -131,25 +131,25 @@ namespace Uploader.BLL.UploadFiles
                                             if ((lstItems.Count > 0) && (!swError))
                                                 writeDoc(lstItems, swPrice, chkExistDoc);
                                             lstItems = new List<ClsItems>();
-                                            SupplierID = a[1].ToString();
-                                            if (!int.TryParse(a[2].ToString(), out StoreKod))
+                                            SupplierID = fields[1];
+                                            if (!int.TryParse(fields[2], out StoreKod))
                                             {
                                                 // The header's lines are dropped with it.
-                                                errorsDocs.Append("מחסן שגוי:" + "\n" + line1 + "\n\n");
+                                                errorsDocs.Append("מחסן שגוי:" + "\n" + line + "\n\n");
                                                 swError = true;
                                                 continue;
                                             }
                                             // Utils.SetDate receives today's date as its fallback
                                             // argument.
-                                            DateDoc = a[3].ToString(); DateDoc = Utils.SetDate(DateDoc, DateTime.Now.ToString("dd/MM/yyyy"));
-                                            if (SrialNumIndx != 0)
+                                            DateDoc = Utils.SetDate(fields[3], DateTime.Now.ToString("dd/MM/yyyy"));
+                                            if (DocTypeIndx != 0)
                                             {
-                                                DocType = a[SrialNumIndx].ToString();
+                                                DocType = fields[DocTypeIndx];
                                             }                                    
                                             Reference = 0;
                                             // An unreadable reference leaves Reference at 0
                                             // instead of rejecting the header.
-                                            long.TryParse(a[skuLenIndx].ToString(), out Reference);
+                                            long.TryParse(fields[ReferenceIndx], out Reference);
                                             swHeader = true;
                                             // A new header clears the error flag the previous
                                             // document may have set.
@@ -160,26 +160,26 @@ namespace Uploader.BLL.UploadFiles
                                             {
                                                 // A bad order number marks the current document as
                                                 // failed, but the line is still added.
-                                                if (!int.TryParse(a[3].ToString(), out BaseReference))
+                                                if (!int.TryParse(fields[3], out BaseReference))
                                                 {
                                                     errorsDocs.Append("נפילה בקליטת מסמך בגין שורה לא תקינה:" + "\n" + "מחסן:" + StoreKod + "תאריך:" + DateDoc + "לקוח:" + SupplierID + "אסמכתא:" + Reference + "\n\n" +
-                                                                      "מספר הזמנה של שורה שגויה:" + "\n" + line1 + "\n\n");
+                                                                      "מספר הזמנה של שורה שגויה:" + "\n" + line + "\n\n");
                                                     swError = true;
                                                 }
                                             }
-                                            if (IsCopyDocIndx != 0) LineOrder = a[IsCopyDocIndx].ToString();
-                                            if (qutIndx != 0)
+                                            if (LineOrderIndx != 0) LineOrder = fields[LineOrderIndx];
+                                            if (LineDateIndx != 0)
                                             {
-                                                LineDate = a[qutIndx].ToString();
+                                                LineDate = fields[LineDateIndx];
                                                 LineDate = Utils.SetDate(LineDate, DateTime.Now.ToString("dd/MM/yyyy"));
                                             }
-                                            if (priceIndx != 0) LineRemark = a[priceIndx].ToString();
+                                            if (LineRemarkIndx != 0) LineRemark = fields[LineRemarkIndx];
                                             // Quantity must parse as a double; otherwise the catch
                                             // logs the line and marks the document failed.
                                             lstItems.Add(new ClsItems
                                             {
-                                                AlternateID = a[1].ToString(),
-                                                Quantity = Convert.ToDouble(a[2].ToString()),
+                                                AlternateID = fields[1],
+                                                Quantity = Convert.ToDouble(fields[2]),
                                                 BaseReference = BaseReference,
                                                 WorkByAlternateID = swAlternateID
                                             });
@@ -190,7 +190,7 @@ namespace Uploader.BLL.UploadFiles
                                 catch (Exception ex)
                                 {
                                     swError = true;
-                                    errorsDocs.Append("שורה שגויה:" + "\n" + line1 + "\n\n");
+                                    errorsDocs.Append("שורה שגויה:" + "\n" + line + "\n\n");
                                 }
                             }
                         }

@@ -64,33 +64,33 @@ namespace Uploader.BLL.UploadFiles
                         DateDoc = Utils.SetDate(FileNm.Substring(3, 10), DateTime.Now.ToString("dd/MM/yyyy HH:mm"));
                         using (StreamReader sr = new StreamReader(filePath))
                         {
-                            string line1;
-                            string[] a;
+                            string line;
+                            string[] fields;
                             while (!sr.EndOfStream) //read all file
                             {
-                                line1 = sr.ReadLine();
-                                a = line1.Split(',');
+                                line = sr.ReadLine();
+                                fields = line.Split(',');
                                 try
                                 {
                                     // Split always returns at least one element, so this never
-                                    // fires; a line with no comma fails on a[1] and is caught
+                                    // fires; a line with no comma fails on fields[1] and is caught
                                     // below.
-                                    if (a.Length < 1)
+                                    if (fields.Length < 1)
                                     {
-                                        errorsDocs.Append("שורה לא תקינה:" + "\n" + line1 + "\n\n");
+                                        errorsDocs.Append("שורה לא תקינה:" + "\n" + line + "\n\n");
                                     }
 
                                     // Each line is "item,quantity"; the quantity must parse as a
                                     // double.
                                     lstItems.Add(new global::Uploader.Inventory_CountsWS.ClsInventory_Counts_Lines
                                     {
-                                        Item = a[0].ToString(),
-                                        quantity = Convert.ToDouble(a[1].ToString())
+                                        Item = fields[0],
+                                        quantity = Convert.ToDouble(fields[1])
                                     });
                                 }
                                 catch (Exception ex)
                                 {
-                                    errorsDocs.Append("שורה שגויה:" + "\n" + line1 + "\n\n");
+                                    errorsDocs.Append("שורה שגויה:" + "\n" + line + "\n\n");
                                 }
                             }
                         }

@@ -67,27 +67,27 @@ namespace Uploader.BLL.UploadFiles
             {
                 using (StreamReader sr = new StreamReader(filePath))
                 {
-                    string line1;
-                    string[] a;
+                    string line;
+                    string[] fields;
                     while (!sr.EndOfStream) //read all file
                     {
-                        line1 = sr.ReadLine();
-                        a = line1.Split(',');
+                        line = sr.ReadLine();
+                        fields = line.Split(',');
                         try
                         {
                             // A line needs at least 23 fields, as column 22 is read.
-                            if (a.Length < 23)
+                            if (fields.Length < 23)
                             {
-                                errorsDocs.Append("שורה לא תקינה:" + "\n" + line1 + "\n\n");
+                                errorsDocs.Append("שורה לא תקינה:" + "\n" + line + "\n\n");
                                 continue;
                             }
 
-                            if (!int.TryParse(a[1].ToString(), out StoreKod))
+                            if (!int.TryParse(fields[1], out StoreKod))
                             {
-                                errorsDocs.Append("מחסן שגוי:" + "\n" + line1 + "\n\n");
+                                errorsDocs.Append("מחסן שגוי:" + "\n" + line + "\n\n");
                                 continue;
                             }
-                            DateDoc = a[0].ToString(); DateDoc = Utils.SetDate(DateDoc, DateTime.Now.ToString("dd/MM/yyyy"));
+                            DateDoc = Utils.SetDate(fields[0], DateTime.Now.ToString("dd/MM/yyyy"));
                             // The first good line sets the group key, so no empty document is
                             // written for it.
                             if (LastDateDoc == "-1")
@@ -103,30 +103,30 @@ namespace Uploader.BLL.UploadFiles
                                 dt.Clear();
                                 lstItems = new List<ClsItems>();
                             }
-                            double pr = 0;
+                            double price = 0;
                             // Unit price = total / quantity, e.g. total 30 and quantity 4 give
                             // 7.5; a zero quantity leaves the price 0.
-                            if (Convert.ToDouble(a[20].ToString()) != 0) pr = Convert.ToDouble(a[22].ToString()) / Convert.ToDouble(a[20].ToString());
+                            if (Convert.ToDouble(fields[20]) != 0) price = Convert.ToDouble(fields[22]) / Convert.ToDouble(fields[20]);
                             lstItems.Add(new ClsItems
                             {
-                                ID = Convert.ToInt64(a[4].ToString()),
-                                Quantity = Convert.ToDouble(a[20].ToString()),
-                                Price = pr,
-                                TotalSum = Convert.ToDouble(a[22].ToString())
+                                ID = Convert.ToInt64(fields[4]),
+                                Quantity = Convert.ToDouble(fields[20]),
+                                Price = price,
+                                TotalSum = Convert.ToDouble(fields[22])
                             });
 
                             // The ID table mirrors the lines and is sent to check that the items
                             // exist.
                             DataRow dr = dt.NewRow();
-                            dr["ID"] = Convert.ToInt64(a[4].ToString());
+                            dr["ID"] = Convert.ToInt64(fields[4]);
                             dt.Rows.Add(dr);
-                            quantity = quantity + Convert.ToDouble(a[20].ToString());
-                            Total = Total + Convert.ToDouble(a[22].ToString());
+                            quantity = quantity + Convert.ToDouble(fields[20]);
+                            Total = Total + Convert.ToDouble(fields[22]);
                             Amountlines = Amountlines + 1;
                         }
                         catch (Exception ex)
                         {
-                            errorsDocs.Append("שורה שגויה: " + ex.Message + "\n" + line1 + "\n\n");
+                            errorsDocs.Append("שורה שגויה: " + ex.Message + "\n" + line + "\n\n");
                         }
                     }
                 }
@@ -210,7 +210,7 @@ namespace Uploader.BLL.UploadFiles
 
                 
                 #endregion
-                bool bb = true;
+                bool ok = true;
                 if (!SwExsistDoc)//if document exist dont insert 
                 {
                     #region check items exist
@@ -225,20 +225,20 @@ namespace Uploader.BLL.UploadFiles
                     };
 
                     DataSet ds = new DataSet();
-                    bool b = false;
+                    bool itemsExist = false;
                     try
                     {
                         // The table is removed after the call because a DataTable can belong to
                         // only one DataSet, and dt is reused.
                         ds.Tables.Add(dt);
-                        b = objIt.ChkItemsExist(prmIt, ds);
+                        itemsExist = objIt.ChkItemsExist(prmIt, ds);
                         ds.Tables.Remove(dt);
-                        // When any item is missing nothing is written and bb turns false, so the
+                        // When any item is missing nothing is written and ok turns false, so the
                         // error is logged.
-                        bb = false;
-                        if (b)
+                        ok = false;
+                        if (itemsExist)
                         {
-                            bb = ws.Write_DeliveryDocument(ref ClsDoc, LogIn_Kod, LogIn_Password);
+                            ok = ws.Write_DeliveryDocument(ref ClsDoc, LogIn_Kod, LogIn_Password);
                         }
                     }
                     catch (Exception ex)
@@ -250,7 +250,7 @@ namespace Uploader.BLL.UploadFiles
                     
                     #endregion
                 }
-                if (!bb)
+                if (!ok)
                 {
                     errorsDocs.Append("נפילה בקליטת מסמך:" + "\n" + ClsDoc.ErrorMessage +
                         "\n" + "מחסן:" + LastStoreKod + "תאריך:" + LastDateDoc + "\n\n");
