@@ -93,7 +93,7 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
                 string[] fileNamePath = res.FilePathToDownload.Split('^');
 
                 // Minute-resolution stamp, e.g. 5 March 2024 14:07 gives "050320241407".
-                string str_DataTime = System.DateTime.Now.ToString("ddMMyyyyHHmm");
+                string str_DateTime = System.DateTime.Now.ToString("ddMMyyyyHHmm");
 
                 // With fewer than two parts nothing is downloaded: that reports OK when no batch is
                 // named, and is an error for a named batch, which then stays unexported.
@@ -101,14 +101,14 @@ namespace Uploader.BLL.UploadFiles.CatalogSegment
                 {
                     using (System.Net.WebClient client = new System.Net.WebClient())
                     {
-                        client.DownloadFile(fileNamePath[0], filePath + "\\sg_invoice_headers" + str_DataTime + "_" + NumFile + ".txt");
-                        client.DownloadFile(fileNamePath[1], filePath + "\\sg_invoice_lines" + str_DataTime + "_" + NumFile + ".txt");
+                        client.DownloadFile(fileNamePath[0], filePath + "\\sg_invoice_headers" + str_DateTime + "_" + NumFile + ".txt");
+                        client.DownloadFile(fileNamePath[1], filePath + "\\sg_invoice_lines" + str_DateTime + "_" + NumFile + ".txt");
                     }
 
                     // Runs only after both downloads succeed, so a failed download never reaches
                     // this call. A batch that the service does not mark is reported as failed.
-                    bool ds = srv.SetExpInvoice(prm, res.ExportListData);
-                    if (!ds)
+                    bool ChangeExportedFlag = srv.SetExpInvoice(prm, res.ExportListData);
+                    if (!ChangeExportedFlag)
                         return (new UploadResult() { IsErrorOccurred = true, Message = "Upload Error", ErrorsFolderName = filePath });
 
 
