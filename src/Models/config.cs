@@ -885,7 +885,7 @@ namespace Uploader.BLL.Models
                     TextReader r = new StreamReader(FILE_NAME);
                     // The service receives exactly the bytes written to disk, so the local copy
                     // and the remote copy hold the same XML.
-                    string s = r.ReadToEnd().ToString();
+                    string s = r.ReadToEnd();
                     r.Close();
                     Uploader.Uploader_ParamWS.Uploader_Param_Service ws = new Uploader.Uploader_ParamWS.Uploader_Param_Service();
                     Uploader.Uploader_ParamWS.BaseParams BP = new Uploader.Uploader_ParamWS.BaseParams();
@@ -895,8 +895,7 @@ namespace Uploader.BLL.Models
                     BP.UserCounter = prm.UserC;
                     BP.Prt_Company = prm.Prt_Company;
                     // The service's boolean result is returned, so a refused save gives false.
-                    bool retValue = ws.SetUploader_Param(BP, s);
-                    return retValue;
+                    return ws.SetUploader_Param(BP, s);
                 }
                 catch (Exception ex)
                 {

@@ -53,9 +53,9 @@ namespace Uploader.BLL.UploadFiles
 
                 // Only these extensions are accepted, in any case. Each is compared whole, so a
                 // file with no extension or a part of one is refused.
-                string filteExtensions = ".jpg,.jpeg,.bmp,.gif,.png";
+                string FileTypes = ".jpg,.jpeg,.bmp,.gif,.png";
                 string fileExt = System.IO.Path.GetExtension(filePath);
-                if (!filteExtensions.ToUpper().Split(',').Contains(fileExt.ToUpper()))
+                if (!FileTypes.ToUpper().Split(',').Contains(fileExt.ToUpper()))
                     return new UploadResult()
                     {
                         IsErrorOccurred = true,
@@ -64,8 +64,8 @@ namespace Uploader.BLL.UploadFiles
 
                 string fileName = Path.GetFileName(filePath);
 
-                DegemPictureWS.FileUploader_Degem s = new DegemPictureWS.FileUploader_Degem();
-                s.Timeout = 200000;
+                DegemPictureWS.FileUploader_Degem ws = new DegemPictureWS.FileUploader_Degem();
+                ws.Timeout = 200000;
                 prm = new DegemPictureWS.BaseParams()
                 {
                     Company = LkPrm.Company,
@@ -79,14 +79,14 @@ namespace Uploader.BLL.UploadFiles
                 {
                     Prm = prm,
                    Size= DegemPictureWS.eSize.PicPage
-                }; ;
-                FileInfo f1 = new FileInfo(filePath);
+                };
+                FileInfo fileInfo = new FileInfo(filePath);
 
                 // Shrinking happens only when the switch is exactly 1 and the file is at least
                 // 250000 bytes. Every other file is sent as it is.
                 if (PicturesSwResize == 1)
                 {
-                    if (f1.Length >= 250000)
+                    if (fileInfo.Length >= 250000)
                     {
                         if (filePath.EndsWith(".jpg", true, null) || filePath.EndsWith(".jpeg", true, null))
                         {
@@ -107,7 +107,7 @@ namespace Uploader.BLL.UploadFiles
                                     // still receives the original name.
                                     filePath = Path.Combine(Path.GetDirectoryName(filePath), Path.GetFileNameWithoutExtension(filePath) + "_small" + Path.GetExtension(filePath));
                                     thumbnail.Save(filePath, ImageFormat.Jpeg);
-                                    f1 = new FileInfo(filePath);
+                                    fileInfo = new FileInfo(filePath);
                                 }
                             }
                         }
@@ -133,7 +133,7 @@ namespace Uploader.BLL.UploadFiles
 
                                     filePath = Path.Combine(Path.GetDirectoryName(filePath), Path.GetFileNameWithoutExtension(filePath) + "_small" + Path.GetExtension(filePath));
                                     imageWithWhiteBackground.Save(filePath, ImageFormat.Jpeg);
-                                    f1 = new FileInfo(filePath);
+                                    fileInfo = new FileInfo(filePath);
                                 }
                             }
                         }
@@ -142,7 +142,7 @@ namespace Uploader.BLL.UploadFiles
 
                 }
 
-                long numBytes = f1.Length;
+                long numBytes = fileInfo.Length;
                 // The file is opened for Read with ReadWrite sharing, so another process may have
                 // it open at the same time, and a read-only file is sent too. The cast to int
                 // limits a single read to files under 2 GB.
@@ -154,14 +154,13 @@ namespace Uploader.BLL.UploadFiles
                 }
                 // The whole file goes in one SOAP request. A server size limit shows up as an
                 // exception, and the outer catch reports it.
-                DegemPictureWS.DegemPictureResponse r = s.Upload_DegemPicture(data, fileName, DegemPictureRequest);
-                UploadResult uploadRes = new UploadResult()
+                DegemPictureWS.DegemPictureResponse r = ws.Upload_DegemPicture(data, fileName, DegemPictureRequest);
+                return new UploadResult()
                 {
                     IsErrorOccurred = !r.Sucsess,
                     Message = r.MsgError,
 
                 };
-                return uploadRes;
             }
 
             catch (Exception ex)

@@ -69,7 +69,7 @@ namespace Uploader.BLL.UploadFiles
                     // Name is Lk padded to 4 digits, today's date and the counter padded to 2,
                     // e.g. Lk 12, 5 March 2024, counter 3 gives 0012050320240003 without the
                     // separator, i.e. "0012" + "05032024" + "03".
-                    DownloadFileNm = (prm.Lk.ToString().PadLeft(4, '0') + Date + FileNumbering.ToString().PadLeft(2, '0'));
+                    DownloadFileNm = (prm.Lk.ToString().PadLeft(4, '0') + Date + FileNumbering.PadLeft(2, '0'));
                     // For this Lk the name is fixed, so each run writes over the same Orders file.
                     if (prm.Lk == 2738)
                         DownloadFileNm = "Orders";
@@ -116,7 +116,7 @@ namespace Uploader.BLL.UploadFiles
                 catch (Exception ex)
                 {
                     string brk = "<br>";
-                    throw new CustomException("" + " Err in Uploader.DownLoadOrderFiles" + brk
+                    throw new CustomException(" Err in Uploader.DownLoadOrderFiles" + brk
                                                   + " Company:" + LkPrm.Company + brk
                                                   + " Lk:" + LkPrm.LkC + brk
                                                      , ex

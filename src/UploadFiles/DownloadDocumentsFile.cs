@@ -70,7 +70,7 @@ namespace Uploader.BLL.UploadFiles
                 // The name is the type, the Lk padded to 4 digits, ddMMyyyy and the counter padded
                 // to 2 digits. For example, type 270, Lk 12 and counter 3 give "270" "0012"
                 // "DDMMYYYY" "03". Counters of 100 or more simply grow longer.
-                DownloadFileNm = DocType + prm.Lk.ToString().PadLeft(4, '0') + Date + Numbering.ToString().PadLeft(2, '0');
+                DownloadFileNm = DocType + prm.Lk.ToString().PadLeft(4, '0') + Date + Numbering.PadLeft(2, '0');
 
                 // The counter is saved before the server call, so a failed request still uses up a
                 // number.
@@ -121,14 +121,13 @@ namespace Uploader.BLL.UploadFiles
                 if (!success)
                     return new UploadResult() { IsErrorOccurred = true, Message = "Upload Error", ErrorsFolderName = filePath };
 
-                UploadResult uploadRes = new UploadResult()
+                return new UploadResult()
                 {
                     IsErrorOccurred = false,
                     Message = "OK",
                     ErrorsFolderName = filePath,
 
                 };
-                return uploadRes;
 
             }
             catch (Exception ex)

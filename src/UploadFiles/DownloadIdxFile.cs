@@ -114,7 +114,7 @@ namespace Uploader.BLL.UploadFiles
                     // Any failure is rethrown with the company and Lk and then caught below, so
                     // callers only ever get an "Upload Error" result, never an exception.
                     string brk = "<br>";
-                    throw new CustomException("" + " Err in Uploader.DownloadIdxFile" + brk
+                    throw new CustomException(" Err in Uploader.DownloadIdxFile" + brk
                                                   + " Company:" + LkPrm.Company + brk
                                                   + " Lk:" + LkPrm.LkC + brk
                                                      , ex

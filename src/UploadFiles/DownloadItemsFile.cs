@@ -82,7 +82,7 @@ namespace Uploader.BLL.UploadFiles
                         string Date = DateTime.Now.ToString("ddMMyyyy");
                         // For example, Lk 12 and counter 5 give "DPrtfile0012" + ddMMyyyy + "05".
                         // The counter is saved before the request is made.
-                        DownloadFileNm = "DPrtfile" + prm.Lk.ToString().PadLeft(4, '0') + Date + Numbering.ToString().PadLeft(2, '0');
+                        DownloadFileNm = "DPrtfile" + prm.Lk.ToString().PadLeft(4, '0') + Date + Numbering.PadLeft(2, '0');
                         configPrm.ItemsFileNumbering = (Convert.ToInt64(Numbering) + 1).ToString();
                         config.SaveToXML(configPrm, LkPrm);
                         filePath = filePath + "\\" + DownloadFileNm + ".CSV";
@@ -120,14 +120,13 @@ namespace Uploader.BLL.UploadFiles
                 using (System.Net.WebClient wclient = new System.Net.WebClient())
                     wclient.DownloadFile(r.FilePathToDownload, filePath);
 
-                UploadResult uploadRes = new UploadResult()
+                return new UploadResult()
                 {
                     IsErrorOccurred = false,
                     Message = "OK",
                     ErrorsFolderName = filePath,
 
                 };
-                return uploadRes;
 
             }
             catch (Exception ex)

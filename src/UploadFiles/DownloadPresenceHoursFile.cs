@@ -80,13 +80,12 @@ namespace Uploader.BLL.UploadFiles
                 using (System.Net.WebClient wclient = new System.Net.WebClient())
                     wclient.DownloadFile(r.FilePathToDownload, filePath);
 
-                UploadResult uploadRes = new UploadResult()
+                return new UploadResult()
                 {
                     IsErrorOccurred = false,
                     Message = "OK",
                     ErrorsFolderName = filePath,
                 };
-                return uploadRes;
             }
             catch (Exception ex)
             {

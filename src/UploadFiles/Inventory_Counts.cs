@@ -110,8 +110,7 @@ namespace Uploader.BLL.UploadFiles
                             global::Uploader.Inventory_CountsWS.Inventory_Counts ws = new global::Uploader.Inventory_CountsWS.Inventory_Counts();
                             clsDoc.lstItems = lstItems.ToArray();
                             // The service takes the count date in MM/dd/yyyy HH:mm form.
-                            string CountDate = Convert.ToDateTime(DateDoc).ToString("MM/dd/yyyy HH:mm");
-                            clsDoc.CountDate = CountDate;
+                            clsDoc.CountDate = Convert.ToDateTime(DateDoc).ToString("MM/dd/yyyy HH:mm");
 
                             clsDoc.StoreID = StoreKod;
                             global::Uploader.Inventory_CountsWS.BaseResult res = ws.Write_Inventory_Count(clsDoc, Inventory_prm);

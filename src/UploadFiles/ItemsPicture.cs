@@ -177,7 +177,7 @@ namespace Uploader.BLL.UploadFiles
                 catch (Exception ex)
                 {
                     string brk = "<br>";
-                    throw new CustomException("" + " Err in Uploader.ItemsPicture" + brk
+                    throw new CustomException(" Err in Uploader.ItemsPicture" + brk
                                                   + " Company:" + LkPrm.Company + brk
                                                   + " Lk:" + LkPrm.LkC + brk
                                                      , ex

@@ -47,13 +47,12 @@ namespace Uploader.BLL.UploadFiles.Catalog
                 using (System.Net.WebClient wclient = new System.Net.WebClient())
                     wclient.DownloadFile(r.FilePathToDownload, filePath);
 
-                UploadResult uploadRes = new UploadResult()
+                return new UploadResult()
                 {
                     IsErrorOccurred = false,
                     Message = "OK",
                     ErrorsFolderName = filePath,
                 };
-                return uploadRes;
             }
             catch (Exception ex)
             {
