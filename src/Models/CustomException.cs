@@ -96,7 +96,7 @@ namespace Uploader.BLL.Models
                 StackTrace.Insert(0, (e == null ? "" : "e.Message=" + e.Message) + Seperator + Seperator);
 
                 // TrimStart removes the leading separators left when e is null.
-                Msg = DateTime.Now.ToString() + StackTrace.ToString().TrimStart() + Seperator + ((e != null && e.StackTrace != null) ? e.StackTrace.ToString() : "") + Seperator;
+                Msg = DateTime.Now.ToString() + StackTrace.ToString().TrimStart() + Seperator + ((e != null && e.StackTrace != null) ? e.StackTrace : "") + Seperator;
             }
             catch
             {
