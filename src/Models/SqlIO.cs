@@ -47,7 +47,6 @@ namespace Uploader.BLL.Models
         public SqlIO(string Odbc, int SwSQL = 0) : this()
         {
             SqlConnectionStringBuilder ConnectionString = null;
-            Util u = new Util();
             string ret = "";
             ret = CreateConnectionString(Odbc, SwSQL);
             ConnectionString = new SqlConnectionStringBuilder(ret);

@@ -22,7 +22,6 @@ namespace Uploader.BLL.Repository
         {
             string res = "";
             ActiveLogin al = new ActiveLogin();
-            // 150000 ms is 2.5 minutes.
             al.Timeout = 150000;//2.5 minutes
             BaseParams basePrm = new BaseParams()
             {
